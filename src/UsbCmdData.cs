@@ -97,3 +97,17 @@ public enum FILTER_MODE {
 	ID_MASK = 0,
 	ID_LIST,
 }
+public enum NW_TYPE {
+	LIN = 2,
+}
+public enum LIN_SEND_MODE {
+	MASTER = 0,
+	SLAVE,
+}
+public enum LIN_SEND_TYPE {
+	INTERVAL = 0,
+	SCHEDULE,
+}
+public enum TEDIT_MODE {
+	EDIT = 1,
+}

@@ -1954,8 +1954,8 @@ namespace CanLinePc
                         HCL_MSG msg = new HCL_MSG();
                         GetMsgBuf(ref RdBuf, nIdx, ref msg);
                         string sMsg = GetMsgString(msg);
-                        if ((msg.LinMsg.Status == (Byte)FCanLine.LIN_MODE.CLASSIC)
-                            || (msg.LinMsg.Status == (Byte)FCanLine.LIN_MODE.ENHANCED))
+                        if ((msg.LinMsg.Status == (Byte)CanLineCtrl.LIN_MODE.CLASSIC)
+                            || (msg.LinMsg.Status == (Byte)CanLineCtrl.LIN_MODE.ENHANCED))
                         {
                             g.DrawString(sMsg
                                 , FDataFont, Brushes.Black, 0, ypos);
@@ -2098,8 +2098,8 @@ namespace CanLinePc
                     for (int i = vScrollBar2.Value; (nIdx < nDispCount) && (i < listCopyDicMsg.Count); i++)
                     {
                         string sMsg = GetMsgString(listCopyDicMsg[i]);
-                        if ((listCopyDicMsg[i].LinMsg.Status == (Byte)FCanLine.LIN_MODE.CLASSIC)
-                            || (listCopyDicMsg[i].LinMsg.Status == (Byte)FCanLine.LIN_MODE.ENHANCED))
+                        if ((listCopyDicMsg[i].LinMsg.Status == (Byte)CanLineCtrl.LIN_MODE.CLASSIC)
+                            || (listCopyDicMsg[i].LinMsg.Status == (Byte)CanLineCtrl.LIN_MODE.ENHANCED))
                         {
                             g.DrawString(sMsg
                                 , FDataFont, Brushes.Black, 0, ypos);
@@ -2238,23 +2238,23 @@ namespace CanLinePc
                     // A DLC of 0 or above 8 prints a blank data field of the same width.
                     sRet = sRet + "                       ";
                 }
-                if (msg.LinMsg.Status == (Byte)FCanLine.LIN_MODE.CLASSIC)
+                if (msg.LinMsg.Status == (Byte)CanLineCtrl.LIN_MODE.CLASSIC)
                 {
                     sRet = sRet + " Classic ";
                 }
-                else if (msg.LinMsg.Status == (Byte)FCanLine.LIN_MODE.ENHANCED)
+                else if (msg.LinMsg.Status == (Byte)CanLineCtrl.LIN_MODE.ENHANCED)
                 {
                     sRet = sRet + " Enhanced";
                 }
-                else if (msg.LinMsg.Status == (Byte)FCanLine.LIN_MODE.NORESPONCE)
+                else if (msg.LinMsg.Status == (Byte)CanLineCtrl.LIN_MODE.NORESPONCE)
                 {
                     sRet = sRet + " NoResp  ";
                 }
-                else if (msg.LinMsg.Status == (Byte)FCanLine.LIN_MODE.SUMERROR)
+                else if (msg.LinMsg.Status == (Byte)CanLineCtrl.LIN_MODE.SUMERROR)
                 {
                     sRet = sRet + " SumError";
                 }
-                else if (msg.LinMsg.Status == (Byte)FCanLine.LIN_MODE.PARITYERROR)
+                else if (msg.LinMsg.Status == (Byte)CanLineCtrl.LIN_MODE.PARITYERROR)
                 {
                     sRet = sRet + " PariErr ";
                 }

@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace CanLinePc
+{
+    // SKELETON: members only, filled in by its issue.
+    public class frmFirmUpdate : Form
+    {
+        public frmFirmUpdate(ref CanLineCtrl cl) { }
+    }
+}

@@ -1,0 +1,4 @@
+namespace FTD2XX_NET {
+	public class FTDI {
+	}
+}
