@@ -1,12 +1,24 @@
-using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
-
 namespace CanLinePc
 {
-    // SKELETON: members only, filled in by its issue.
-    public class frmAbout : Form
+    using System;
+    using System.Windows.Forms;
+
+    public partial class frmAbout : Form
     {
+        /// <summary>
+        /// Version text "x.y.z", set before the dialog shows.
+        /// </summary>
         public string Version { get; set; }
+
+        public frmAbout()
+        {
+            this.InitializeComponent();
+        }
+
+        private void frmAbout_Load(object sender, EventArgs e)
+        {
+            this.lblProduct.Text = Application.ProductName;
+            this.lblVersion.Text = "Version " + this.Version;
+        }
     }
 }

@@ -1,12 +1,25 @@
-using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
-
 namespace CanLinePc
 {
-    // SKELETON: members only, filled in by its issue.
-    public class frmErrorMsg : Form
+    using System;
+    using System.Windows.Forms;
+
+    public partial class frmErrorMsg : Form
     {
+        /// <summary>
+        /// The adapter's firmware version "x.y.z", set before the dialog shows.
+        /// </summary>
         public string FirmVersion { get; set; }
+
+        public frmErrorMsg()
+        {
+            this.InitializeComponent();
+        }
+
+        private void frmErrorMsg_Load(object sender, EventArgs e)
+        {
+            this.lblMessage.Text = "The adapter has firmware version " + this.FirmVersion + ".\r\n"
+                + "This program needs firmware version 1.1 or later.\r\n"
+                + "Install it with Help > Firmware update.";
+        }
     }
 }

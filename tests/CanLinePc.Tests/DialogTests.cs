@@ -1,0 +1,95 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using R = CanLinePc.Properties.Resources;
+
+namespace CanLinePc.Tests
+{
+    public class DialogTests
+    {
+        private static T Find<T>(Form frm, string name) where T : Control
+        {
+            return (T)frm.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void FilterOkStoresValidRange()
+        {
+            var prj = new CanLineProj();
+            using (var frm = new frmCanFilter(ref prj))
+            {
+                frm.Show();
+                var grid = Find<DataGridView>(frm, "dGrid2");
+                grid[1, 0].Value = true;
+                grid[2, 0].Value = "EXT(29bit)";
+                grid[3, 0].Value = "100";
+                grid[4, 0].Value = "1abcd";
+                Find<Button>(frm, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            var fi = prj.FilterInfo[1, 0];
+            Assert.True(fi.Enable && prj.Edited);
+            Assert.Equal(1, fi.IdType);
+            Assert.Equal("100", fi.FromID);
+            Assert.Equal("1ABCD", fi.ToID);
+        }
+
+        [Fact]
+        public void FilterRowChecks()
+        {
+            Assert.Equal(R.MsgEnterFromOrToId, frmCanFilter.CheckFilterRow(0, "", ""));
+            Assert.Equal(R.MsgInvalidFromId, frmCanFilter.CheckFilterRow(0, "1G0", ""));
+            Assert.Equal(R.MsgInvalidFromId, frmCanFilter.CheckFilterRow(0, "800", ""));
+            Assert.Equal(R.MsgInvalidFromId, frmCanFilter.CheckFilterRow(1, "20000000", ""));
+            Assert.Equal(R.MsgInvalidToId, frmCanFilter.CheckFilterRow(0, "", "800"));
+            Assert.Equal(R.MsgInvalidIdRange, frmCanFilter.CheckFilterRow(0, "200", "100"));
+            Assert.Null(frmCanFilter.CheckFilterRow(0, "", "7FF"));
+            Assert.Null(frmCanFilter.CheckFilterRow(0, "7FF", ""));
+            Assert.Null(frmCanFilter.CheckFilterRow(1, "800", "1FFFFFFF"));
+        }
+
+        [Fact]
+        public void ComConfigReachesProjectAndFile()
+        {
+            var prj = new CanLineProj();
+            using (var frm = new frmComConfig(ref prj))
+            {
+                frm.Mode = 0;
+                frm.Show();
+                Find<CheckBox>(frm, "chkTerm2").Checked = true;
+                Find<ComboBox>(frm, "cmbMode2").SelectedIndex = 1;
+                Find<ComboBox>(frm, "cmbBaudRate2").SelectedIndex = 0;
+                Find<ComboBox>(frm, "cmbSampPoint2").SelectedIndex = 1;
+                Find<ComboBox>(frm, "cmbLinRate").SelectedIndex = 1;
+                Find<CheckBox>(frm, "chkPullUp").Checked = true;
+                Find<Button>(frm, "btnOK").PerformClick();
+            }
+            Assert.True(prj.Edited);
+            string file = Path.Combine(Path.GetTempPath(), "DialogTests" + CanLineProj.EXTENSION);
+            Assert.True(prj.SaveToFile(file));
+            var back = new CanLineProj();
+            Assert.True(back.LoadFromFile(file));
+            File.Delete(file);
+            var can2 = back.CanConfig[1];
+            Assert.True(can2.Terminator);
+            Assert.Equal(CAN_MODE.SILENT, can2.Mode);
+            Assert.Equal(CAN_RATE._125K, can2.BaudRate);
+            Assert.Equal(CAN_SP._70Per, can2.SampPoint);
+            Assert.Equal(CAN_RATE._500K, back.CanConfig[0].BaudRate);
+            Assert.Equal(LIN_RATE._4800, back.LinConfig.BaudRate);
+            Assert.True(back.LinConfig.PullUpp);
+        }
+
+        [Fact]
+        public void FirmwareFileChecks()
+        {
+            string file = Path.GetTempFileName();
+            Assert.Equal(R.MsgFirmwareFileNotSelected, frmFirmUpdate.CheckFirmFile(""));
+            Assert.Equal(R.MsgFirmwareFileNotFound, frmFirmUpdate.CheckFirmFile(file + ".none"));
+            Assert.Equal(R.MsgFirmwareFileEmpty, frmFirmUpdate.CheckFirmFile(file));
+            File.WriteAllBytes(file, new byte[] { 1 });
+            Assert.Null(frmFirmUpdate.CheckFirmFile(file));
+            File.Delete(file);
+        }
+    }
+}
