@@ -612,6 +612,8 @@ namespace CanLinePc
             // An index of -1 is a header row or column.
             if (0 > Col || 0 > Row) return;
 
+            // Mono raises CellValueChanged for any new reference, even an equal one, so the
+            // normalized texts written back below are interned to end the re-entry.
             // ID編集
             if (Col == COLS.ID_TYPE || Col == COLS.ID)
             {
@@ -624,11 +626,11 @@ namespace CanLinePc
                         // example, "1234" becomes 0x1234 & 0x7FF = 0x234, shown "234"; switching
                         // EXT "12345678" to STD gives "678". The masked text parses back to
                         // itself.
-                        dgv[COLS.ID, Row].Value = (ID & 0x7FF).ToString("X3");
+                        dgv[COLS.ID, Row].Value = string.Intern((ID & 0x7FF).ToString("X3"));
                     }
                     else
                     {
-                        dgv[COLS.ID, Row].Value = (ID & 0x1FFFFFFF).ToString("X8");
+                        dgv[COLS.ID, Row].Value = string.Intern((ID & 0x1FFFFFFF).ToString("X8"));
                     }
                 }
                 else
@@ -678,7 +680,7 @@ namespace CanLinePc
                 {
                     // Only the low byte is kept, as two digits. "5" becomes "05", and a pasted
                     // "123" becomes "23". Empty or non-hex text becomes "00".
-                    dgv[Col, Row].Value = (datahex & 0xFF).ToString("X2");
+                    dgv[Col, Row].Value = string.Intern((datahex & 0xFF).ToString("X2"));
                 }
                 else
                 {
@@ -715,7 +717,7 @@ namespace CanLinePc
                 // becomes "7".
                 if (uint.TryParse(GFuncs.GridValue(ref dgv, Col, Row), out pt))
                 {
-                    dgv[Col, Row].Value = pt.ToString();
+                    dgv[Col, Row].Value = string.Intern(pt.ToString());
                 }
                 else
                 {
@@ -1339,8 +1341,9 @@ namespace CanLinePc
                         }
                     }
                     // The clamped value is written back as a decimal, not text. Since it is
-                    // already in range, the next pass through this handler leaves it unchanged.
-                    dgv[Col, Row].Value = tmpfloat;
+                    // already in range, the next pass through this handler leaves it unchanged
+                    // (and does not write it again, since Mono would raise this event once more).
+                    if (!tmpfloat.Equals(dgv[Col, Row].Value)) dgv[Col, Row].Value = tmpfloat;
                 }
             }
             // Only user edits mark the form as edited. The writes made by LoadGrid3 do not.

@@ -595,6 +595,8 @@ namespace CanLinePc
 
             if (0 > c || 0 > r) return;
 
+            // Mono raises CellValueChanged for any new reference, even an equal one, so the
+            // normalized texts written back below are interned to end the re-entry.
             if (c == COLS.ID)
             {
                 uint id;
@@ -603,7 +605,7 @@ namespace CanLinePc
                     // LIN IDs are 6 bits, so only the low bits are kept: "7F" becomes "3F" and
                     // "40" becomes "00". Text that is not hex falls back to "3C". This runs for
                     // typed and pasted values alike.
-                    gv[c, r].Value = (id & 0x3F).ToString("X2");
+                    gv[c, r].Value = string.Intern((id & 0x3F).ToString("X2"));
                 }
                 else gv[c, r].Value = "3C";
             }
@@ -612,7 +614,7 @@ namespace CanLinePc
                 uint data;
                 if (GFuncs.UInt32TryParseHex(GFuncs.GridValue(ref gv, c, r), out data))
                 {
-                    gv[c, r].Value = (data & 0xFF).ToString("X2");
+                    gv[c, r].Value = string.Intern((data & 0xFF).ToString("X2"));
                 }
                 else gv[c, r].Value = "00";
             }
@@ -623,7 +625,7 @@ namespace CanLinePc
                 uint time = 1000;
                 if (uint.TryParse(GFuncs.GridValue(ref gv, c, r), out time))
                 {
-                    gv[c, r].Value = time.ToString();
+                    gv[c, r].Value = string.Intern(time.ToString());
                 }
                 else gv[c, r].Value = "1000"; 
             }
@@ -1233,8 +1235,9 @@ namespace CanLinePc
                             }
                             // Written back even when in range, so the cell ends up holding a
                             // decimal formatted with the grid's invariant culture instead of the
-                            // typed text.
-                            gv[c, r].Value = value;
+                            // typed text. An equal value is not written again, since Mono would
+                            // raise this event once more.
+                            if (!value.Equals(gv[c, r].Value)) gv[c, r].Value = value;
                         }
                     }
                 }
