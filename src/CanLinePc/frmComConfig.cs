@@ -48,6 +48,8 @@ namespace CanLinePc
         {
             this.grpCan1.Visible = this.grpCan2.Visible = (this.Mode == 0);
             this.grpLin.Visible = (this.Mode != 0);
+            // The LIN group alone needs a smaller dialog; the buttons follow the bottom right.
+            if (this.Mode != 0) this.ClientSize = new System.Drawing.Size(224, 146);
             // The combo indexes follow the enum values, except the bus mode whose list is
             // Normal (index 0), Silent (index 1).
             for (int i = 0; i < 2; i++)
