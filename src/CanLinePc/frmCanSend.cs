@@ -1612,7 +1612,11 @@ namespace CanLinePc
             // The details window only shows the signal's definition; nothing is written back from
             // it.
             FfrmEditSignal.ReadOnly = true;
+            // Under Mono the first Show rebinds the grids, which moves the selection; bLoad keeps
+            // SelectionChanged from replacing the window while it is being shown.
+            bLoad = true;
             FfrmEditSignal.Show();
+            bLoad = false;
         }
 
         private void frmEditSignal_FormClosed(object sender, FormClosedEventArgs e)

@@ -1483,7 +1483,11 @@ namespace CanLinePc
             FfrmEditSignal.Mode = (int)TEDIT_MODE.EDIT;
             // The window only shows the selected signal's definition.
             FfrmEditSignal.ReadOnly = true;
+            // Under Mono the first Show rebinds the grids, which moves the selection; bLoad keeps
+            // SelectionChanged from replacing the window while it is being shown.
+            bLoad = true;
             FfrmEditSignal.Show();
+            bLoad = false;
         }
 
         private void frmEditSignal_FormClosed(object sender, FormClosedEventArgs e)
