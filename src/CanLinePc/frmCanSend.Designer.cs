@@ -720,7 +720,7 @@ namespace CanLinePc
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tabControl2);
             this.Name = "frmCanSend";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmCanSend_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmCanSend_FormClosing);
             this.Load += new System.EventHandler(this.frmCanSend_Load);
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);

@@ -182,7 +182,8 @@ namespace CanLinePc
         }
 
         // 閉じる前 //
-        private void frmCanSend_FormClosed(object sender, FormClosedEventArgs e)
+        // On closing, not closed: Mono disposes an MDI child, grids included, before FormClosed.
+        private void frmCanSend_FormClosing(object sender, FormClosingEventArgs e)
         {
             // 周期停止
             for (int i = 0; i < CanLineCtrl.CAN_CHANNEL; i++)

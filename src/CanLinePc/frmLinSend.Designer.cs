@@ -450,7 +450,7 @@ namespace CanLinePc
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tabControl1);
             this.Name = "frmLinSend";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmLinSend_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmLinSend_FormClosing);
             this.Load += new System.EventHandler(this.frmLinSend_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dGrid)).EndInit();
             this.pnlSendType.ResumeLayout(false);

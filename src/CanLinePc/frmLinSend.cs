@@ -101,7 +101,8 @@ namespace CanLinePc
             }
         }
 
-        private void frmLinSend_FormClosed(object sender, FormClosedEventArgs e)
+        // On closing, not closed: Mono disposes an MDI child, grids included, before FormClosed.
+        private void frmLinSend_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (IntervalF)
             {
