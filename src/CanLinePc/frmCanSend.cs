@@ -182,7 +182,8 @@ namespace CanLinePc
         }
 
         // 閉じる前 //
-        private void frmCanSend_FormClosed(object sender, FormClosedEventArgs e)
+        // On closing, not closed: Mono disposes an MDI child, grids included, before FormClosed.
+        private void frmCanSend_FormClosing(object sender, FormClosingEventArgs e)
         {
             // 周期停止
             for (int i = 0; i < CanLineCtrl.CAN_CHANNEL; i++)
@@ -1612,7 +1613,11 @@ namespace CanLinePc
             // The details window only shows the signal's definition; nothing is written back from
             // it.
             FfrmEditSignal.ReadOnly = true;
+            // Under Mono the first Show rebinds the grids, which moves the selection; bLoad keeps
+            // SelectionChanged from replacing the window while it is being shown.
+            bLoad = true;
             FfrmEditSignal.Show();
+            bLoad = false;
         }
 
         private void frmEditSignal_FormClosed(object sender, FormClosedEventArgs e)

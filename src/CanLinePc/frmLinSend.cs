@@ -101,7 +101,8 @@ namespace CanLinePc
             }
         }
 
-        private void frmLinSend_FormClosed(object sender, FormClosedEventArgs e)
+        // On closing, not closed: Mono disposes an MDI child, grids included, before FormClosed.
+        private void frmLinSend_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (IntervalF)
             {
@@ -1483,7 +1484,11 @@ namespace CanLinePc
             FfrmEditSignal.Mode = (int)TEDIT_MODE.EDIT;
             // The window only shows the selected signal's definition.
             FfrmEditSignal.ReadOnly = true;
+            // Under Mono the first Show rebinds the grids, which moves the selection; bLoad keeps
+            // SelectionChanged from replacing the window while it is being shown.
+            bLoad = true;
             FfrmEditSignal.Show();
+            bLoad = false;
         }
 
         private void frmEditSignal_FormClosed(object sender, FormClosedEventArgs e)
