@@ -890,14 +890,15 @@ namespace CanLinePc
         }
 
         /// <summary>
-        /// Checks only cells the user has actually changed. ID is not checked here: its keys are
+        /// Checks only cells the user has edited. Edit mode is tested, not IsCurrentCellDirty,
+        /// which Mono never sets for typed text. ID is not checked here: its keys are
         /// filtered and the value-changed handler masks it. Empty text is allowed for scale,
         /// offset, min and max.
         /// </summary>
         private void dGrid1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             DataGridView dGrid = (DataGridView)sender;
-            if (e.RowIndex == dGrid.NewRowIndex || !dGrid.IsCurrentCellDirty)
+            if (e.RowIndex == dGrid.NewRowIndex || !dGrid.IsCurrentCellInEditMode)
             {
                 return;
             }
@@ -975,12 +976,14 @@ namespace CanLinePc
                         // A standard ID keeps 11 bits and is shown as three hex digits, for
                         // example "FFF" becomes "7FF". An extended ID keeps 29 bits as eight
                         // digits, for example "FFFFFFFF" becomes "1FFFFFFF". The written value
-                        // masks to itself, so running the handler again gives the same text.
-                        dGrid[COLS.ID, row].Value = ((n & 0x7FF) & 0xFFF).ToString("X3");
+                        // masks to itself, so running the handler again gives the same text;
+                        // interned, it is also the same string object, which Mono needs to stop
+                        // raising CellValueChanged again for it (it compares by reference).
+                        dGrid[COLS.ID, row].Value = string.Intern(((n & 0x7FF) & 0xFFF).ToString("X3"));
                     }
                     else
                     {
-                        dGrid[COLS.ID, row].Value = ((n & 0x1FFFFFFF) & 0xFFFFFFFF).ToString("X8");
+                        dGrid[COLS.ID, row].Value = string.Intern(((n & 0x1FFFFFFF) & 0xFFFFFFFF).ToString("X8"));
                     }
                 }
             }
@@ -1039,7 +1042,7 @@ namespace CanLinePc
                 uint n;
                 if (GFuncs.UInt32TryParseHex(GFuncs.GridValue(ref dGrid, COLS.ID, row), out n))
                 {
-                    dGrid[COLS.ID, row].Value = ((n & 0x3F) & 0xFF).ToString("X2");
+                    dGrid[COLS.ID, row].Value = string.Intern(((n & 0x3F) & 0xFF).ToString("X2"));
                 }
             }
             else if (col == COLS.START_BIT || col == COLS.BIT_SIZE || col == COLS.ENDIAN)
