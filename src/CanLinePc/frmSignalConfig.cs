@@ -238,6 +238,8 @@ namespace CanLinePc
                 }
                 else if (Mode == 1)
                 {
+                    // LIN is selected first: Mono shows no page when the selected one is removed.
+                    tabControl1.SelectedIndex = 2;
                     tabControl1.TabPages.RemoveAt(0);
                     tabControl1.TabPages.RemoveAt(0);
                 }
