@@ -720,7 +720,9 @@ namespace CanLinePc
                 else if (1 == this.Mode)
                 {
                     // RemoveAt(0) twice removes CAN1 and then CAN2, because removing the first
-                    // page shifts the rest down one place. Only LIN is left.
+                    // page shifts the rest down one place. Only LIN is left. It is selected
+                    // first: Mono shows no page when the selected one is removed.
+                    this.tabControl_S.SelectedIndex = 2;
                     this.tabControl_S.TabPages.RemoveAt(0);
                     this.tabControl_S.TabPages.RemoveAt(0);
                     this.dGrid_L.Columns[COLS2.CH].Visible = false;
