@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CanLinePc.Tests
+{
+    /// <summary>
+    /// Drives frmMain as Program.Main builds it; private members through reflection.
+    /// </summary>
+    internal static class MainUi
+    {
+        const BindingFlags NP = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, NP).GetValue(o); }
+
+        public static void Click(frmMain f, string button) { Get<ToolStripItem>(f, button).PerformClick(); }
+
+        public static bool Pump(Func<bool> done, int ms = 5000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(5); }
+            return done();
+        }
+
+        public static CanLineProj Project(string logDir)
+        {
+            // CAN1 0x100: Speed = bytes 0-1 (Intel) * 0.5 - 10 km/h.
+            CanLineProj p = new CanLineProj();
+            p.Signals[0].Add(new CanLineProj.SIGNAL_INFO { Name = "Speed", ID = 0x100, StartBit = 0, BitSize = 16, Endian = 1, Scale = 0.5, Offset = -10, Unit = "km/h", Min = "", Max = "", Comment = "" });
+            p.LogInfo[0].Log = true;
+            p.LogInfo[0].LogDir = logDir;
+            p.LogInfo[0].Signal.Add(new CanLineProj.LOG_SIGNAL { CH = 0, Name = "Speed" });
+            return p;
+        }
+
+        public static frmMain Open(CanLineProj prj)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ml_" + Guid.NewGuid().ToString("N") + CanLineProj.EXTENSION);
+            prj.SaveToFile(file);
+            frmMain f = new frmMain();
+            f.Show();
+            f.GetType().GetMethod("LoadProjectFile", NP).Invoke(f, new object[] { file });
+            return f;
+        }
+
+        /// <summary>
+        /// frmMain never closes its buffer file (the program makes one frmMain per run), so the
+        /// next test's frmMain could not open it.
+        /// </summary>
+        public static void Close(frmMain f)
+        {
+            f.Close();
+            Get<FileStream>(f, "FMemStmMsg").Dispose();
+        }
+
+        public static void Send(frmMain f, byte d0, byte d1)
+        {
+            CAN_SEND cs = new CAN_SEND { ChNo = 0, ID = 0x100, Dlc = 8 };
+            cs.Data[0] = d0;
+            cs.Data[1] = d1;
+            Assert.True(f.FClctr.clCanSend(cs));
+        }
+
+        /// <summary>
+        /// Runs act while a timer closes every modal box it opens; returns their texts.
+        /// </summary>
+        public static List<string> WithBoxesClosed(Action act)
+        {
+            List<string> texts = new List<string>();
+            using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form m in new List<Form>(Application.OpenForms.Cast()))
+                    {
+                        if (!m.Modal) continue;
+                        FieldInfo fi = m.GetType().GetField("msgbox_text", NP);
+                        texts.Add(fi != null ? (string)fi.GetValue(m) : m.GetType().Name);
+                        m.Close();
+                    }
+                };
+                t.Start();
+                act();
+            }
+            return texts;
+        }
+
+        static IEnumerable<Form> Cast(this FormCollection c) { foreach (Form m in c) yield return m; }
+    }
+
+    [Collection("frmMain")]
+    public class MeasurementTests
+    {
+        [Fact]
+        public void MeasurementWritesSignalLogAtStop()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ml_" + Guid.NewGuid().ToString("N"))).FullName;
+            frmMain f = MainUi.Open(MainUi.Project(dir));
+            try
+            {
+                MainUi.Click(f, "tsbStart");
+                Assert.NotNull(MainUi.Get<Thread>(f, "FThread"));
+                // 0x1234 = 4660 -> 4660 * 0.5 - 10 = 2320 km/h; the row at 100 ms holds the 2nd frame.
+                MainUi.Send(f, 0x10, 0x00);
+                MainUi.Pump(() => false, 150);
+                MainUi.Send(f, 0x34, 0x12);
+                Label cnt = MainUi.Get<Label>(f, "lblMsgCnt");
+                Assert.True(MainUi.Pump(() => cnt.Text == "4"));
+                MainUi.Click(f, "tsbStop");
+                Assert.True(MainUi.Pump(() => MainUi.Get<MenuStrip>(f, "menuStrip1").Enabled && Directory.GetFiles(dir, "SignalLog_*.csv").Length == 1));
+                string[] lines = File.ReadAllLines(Directory.GetFiles(dir, "SignalLog_*.csv")[0]);
+                Assert.Equal("Time[ms],Speed[km/h]", lines[0]);
+                Assert.Equal("0,2320", lines[1]);
+            }
+            finally
+            {
+                MainUi.Close(f);
+            }
+        }
+
+        [Theory]
+        [InlineData("", null, null)]
+        [InlineData("/nonexistent/ml", null, null)]
+        [InlineData(null, "NOPE0001", null)]
+        [InlineData(null, null, "1.0.9")]
+        public void StartRefusedLeavesMeasurementStopped(string logDir, string productId, string firmware)
+        {
+            string dir = Path.GetTempPath();
+            frmMain f = MainUi.Open(MainUi.Project(logDir ?? dir));
+            SystemSetting.SysData.PidOpen = productId != null;
+            SystemSetting.SysData.ProductID = productId ?? "";
+            Environment.SetEnvironmentVariable("CANLINE_SIM_FIRMWARE", firmware);
+            try
+            {
+                List<string> boxes = MainUi.WithBoxesClosed(() => MainUi.Click(f, "tsbStart"));
+                string expected = logDir == "" ? Properties.Resources.MsgLogFolderNotSpecified
+                    : logDir != null ? Properties.Resources.MsgLogFolderNotFound
+                    : productId != null ? String.Format(Properties.Resources.MsgUsbDriverOpenError, productId)
+                    : "frmErrorMsg";
+                Assert.Equal(new List<string> { expected }, boxes);
+                Assert.Null(MainUi.Get<Thread>(f, "FThread"));
+                Assert.False(f.FClctr.IsAlive);
+            }
+            finally
+            {
+                SystemSetting.SysData.PidOpen = false;
+                SystemSetting.SysData.ProductID = "";
+                Environment.SetEnvironmentVariable("CANLINE_SIM_FIRMWARE", null);
+                MainUi.Close(f);
+            }
+        }
+    }
+}
