@@ -54,6 +54,8 @@ namespace CanLinePc.Tests
         /// </summary>
         public static void Close(frmMain f)
         {
+            // A failed test may leave it running, and closing would then ask first.
+            if (Get<Thread>(f, "FThread") != null) Click(f, "tsbStop");
             f.Close();
             Get<FileStream>(f, "FMemStmMsg").Dispose();
         }
