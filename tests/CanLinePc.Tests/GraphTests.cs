@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using System.IO;
 using Xunit;
 
 namespace CanLinePc.Tests
 {
-    [Collection("frmMain")]
     public class GraphTests
     {
         [Fact]

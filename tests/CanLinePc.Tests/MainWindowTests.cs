@@ -36,7 +36,7 @@ namespace CanLinePc.Tests
         internal static void CloseMain(frmMain main)
         {
             Field<CanLineProj>(main, "FPrj").Edited = false;
-            main.Dispose();
+            main.Close();
             Field<FileStream>(main, "FMemStmMsg").Dispose();
         }
 

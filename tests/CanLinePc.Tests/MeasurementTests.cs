@@ -16,9 +16,13 @@ namespace CanLinePc.Tests
     {
         const BindingFlags NP = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        public static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, NP).GetValue(o); }
+        public static T Get<T>(object o, string name) { return MainWindowTests.Field<T>(o, name); }
 
-        public static void Click(frmMain f, string button) { Get<ToolStripItem>(f, button).PerformClick(); }
+        public static void Click(frmMain f, string button)
+        {
+            MainWindowTests.Idle(f);
+            Get<ToolStripItem>(f, button).PerformClick();
+        }
 
         public static bool Pump(Func<bool> done, int ms = 5000)
         {
@@ -44,20 +48,16 @@ namespace CanLinePc.Tests
             prj.SaveToFile(file);
             frmMain f = new frmMain();
             f.Show();
+            MainWindowTests.Idle(f);
             f.GetType().GetMethod("LoadProjectFile", NP).Invoke(f, new object[] { file });
             return f;
         }
 
-        /// <summary>
-        /// frmMain never closes its buffer file (the program makes one frmMain per run), so the
-        /// next test's frmMain could not open it.
-        /// </summary>
         public static void Close(frmMain f)
         {
             // A failed test may leave it running, and closing would then ask first.
             if (Get<Thread>(f, "FThread") != null) Click(f, "tsbStop");
-            f.Close();
-            Get<FileStream>(f, "FMemStmMsg").Dispose();
+            MainWindowTests.CloseMain(f);
         }
 
         public static void Send(frmMain f, byte d0, byte d1)
@@ -95,7 +95,6 @@ namespace CanLinePc.Tests
         static IEnumerable<Form> Cast(this FormCollection c) { foreach (Form m in c) yield return m; }
     }
 
-    [Collection("frmMain")]
     public class MeasurementTests
     {
         [Fact]
