@@ -1905,7 +1905,12 @@ namespace CanLinePc
                     }
 
                     // データ部
-                    int nMsgCount = (int)(FMemStmMsg.Length / MSG_SIZE);
+                    int nMsgCount;
+                    // Read under the lock: Mono's FileStream.Length flushes the write buffer.
+                    lock (FlockObject1)
+                    {
+                        nMsgCount = (int)(FMemStmMsg.Length / MSG_SIZE);
+                    }
                     int nDispCount;
                     // When there are more records than lines, the scroll range is the number of
                     // hidden records. If the count changed since the last redraw, the view jumps
