@@ -50,6 +50,7 @@ namespace CanLinePc.Tests
             f.Show();
             MainWindowTests.Idle(f);
             f.GetType().GetMethod("LoadProjectFile", NP).Invoke(f, new object[] { file });
+            File.Delete(file);
             return f;
         }
 
@@ -121,6 +122,7 @@ namespace CanLinePc.Tests
             finally
             {
                 MainUi.Close(f);
+                Directory.Delete(dir, true);
             }
         }
 
