@@ -5,10 +5,10 @@ namespace CanLinePc
 
     public partial class frmCanFilter : Form
     {
-        #region 変数
+        #region Fields
 
         /// <summary>
-        /// プロジェクト
+        /// The project being edited
         /// </summary>
         private CanLineProj FPrj;
 
@@ -19,7 +19,7 @@ namespace CanLinePc
 
         #endregion
 
-        #region メソッド
+        #region Methods
 
         public frmCanFilter(ref CanLineProj prj)
         {

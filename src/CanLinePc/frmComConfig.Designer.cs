@@ -16,7 +16,7 @@ namespace CanLinePc
             base.Dispose(disposing);
         }
 
-        #region Windows フォーム デザイナで生成されたコード
+        #region Windows Form Designer generated code
 
         private void InitializeComponent()
         {

@@ -5,10 +5,10 @@ namespace CanLinePc
 
     public partial class frmComConfig : Form
     {
-        #region 変数
+        #region Fields
 
         /// <summary>
-        /// プロジェクト
+        /// The project being edited
         /// </summary>
         private CanLineProj FPrj;
 
@@ -19,7 +19,7 @@ namespace CanLinePc
 
         #endregion
 
-        #region プロパティー
+        #region Properties
 
         /// <summary>
         /// 0 shows the CAN1 and CAN2 settings, 1 the LIN settings. Set before the dialog shows.
@@ -28,7 +28,7 @@ namespace CanLinePc
 
         #endregion
 
-        #region メソッド
+        #region Methods
 
         public frmComConfig(ref CanLineProj prj)
         {

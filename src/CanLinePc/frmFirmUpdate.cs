@@ -6,7 +6,7 @@ namespace CanLinePc
 
     public partial class frmFirmUpdate : Form
     {
-        #region 定数
+        #region Constants
 
         /// <summary>
         /// Bytes sent per clFlashWrite; the last block holds the rest of the file.
@@ -15,13 +15,13 @@ namespace CanLinePc
 
         #endregion
 
-        #region 変数
+        #region Fields
 
         private CanLineCtrl FClctr;
 
         #endregion
 
-        #region メソッド
+        #region Methods
 
         public frmFirmUpdate(ref CanLineCtrl cl)
         {

@@ -6,7 +6,7 @@ namespace CanLinePc
 
     public partial class frmSystem : Form
     {
-        #region 変数
+        #region Fields
 
         private CanLineCtrl FClctr;
 
@@ -17,7 +17,7 @@ namespace CanLinePc
 
         #endregion
 
-        #region プロパティー
+        #region Properties
 
         public bool PidOpen
         {
@@ -46,7 +46,7 @@ namespace CanLinePc
 
         #endregion
 
-        #region メソッド
+        #region Methods
 
         public frmSystem(ref CanLineCtrl cl)
         {
