@@ -102,7 +102,6 @@ public class CanLineCtrl {
 
 	public void clClose() {
 		lock (FCmdLock) {
-			if (!IsAlive) return;
 			FStop = true;
 			FThread.Join();
 			FFtdi.Close();

@@ -217,14 +217,5 @@ namespace CanLinePc
         private DataGridViewTextBoxColumn colTo2;
         private Button btnOK;
         private Button btnCancel;
-
-        public class COLS
-        {
-            public const int NO = 0;
-            public const int ENABLE = 1;
-            public const int IDTYPE = 2;
-            public const int FROM = 3;
-            public const int TO = 4;
-        }
     }
 }

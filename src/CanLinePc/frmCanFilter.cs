@@ -65,12 +65,6 @@ namespace CanLinePc
             return null;
         }
 
-        private string CellText(int ch, int col, int row)
-        {
-            object val = this.FdGrid[ch][col, row].Value;
-            return (val == null ? "" : val.ToString().Trim().ToUpper());
-        }
-
         private void btnOK_Click(object sender, EventArgs e)
         {
             this.dGrid1.EndEdit();
@@ -83,7 +77,7 @@ namespace CanLinePc
                 {
                     if (Convert.ToBoolean(this.FdGrid[ch][COLS.ENABLE, i].Value) == false) continue;
                     int idType = this.colIdType1.Items.IndexOf(this.FdGrid[ch][COLS.IDTYPE, i].Value);
-                    string msg = CheckFilterRow(idType, this.CellText(ch, COLS.FROM, i), this.CellText(ch, COLS.TO, i));
+                    string msg = CheckFilterRow(idType, GFuncs.GridValue(ref this.FdGrid[ch], COLS.FROM, i).ToUpper(), GFuncs.GridValue(ref this.FdGrid[ch], COLS.TO, i).ToUpper());
                     if (msg != null)
                     {
                         this.tabControl1.SelectedIndex = ch;
@@ -100,8 +94,8 @@ namespace CanLinePc
                     CanLineProj.FILTER_INFO fi = this.FPrj.FilterInfo[ch, i];
                     fi.Enable = Convert.ToBoolean(this.FdGrid[ch][COLS.ENABLE, i].Value);
                     fi.IdType = (this.colIdType1.Items.IndexOf(this.FdGrid[ch][COLS.IDTYPE, i].Value) == 1 ? 1 : 0);
-                    fi.FromID = this.CellText(ch, COLS.FROM, i);
-                    fi.ToID = this.CellText(ch, COLS.TO, i);
+                    fi.FromID = GFuncs.GridValue(ref this.FdGrid[ch], COLS.FROM, i).ToUpper();
+                    fi.ToID = GFuncs.GridValue(ref this.FdGrid[ch], COLS.TO, i).ToUpper();
                 }
             }
             this.FPrj.Edited = true;
@@ -109,5 +103,14 @@ namespace CanLinePc
         }
 
         #endregion
+
+        public class COLS
+        {
+            public const int NO = 0;
+            public const int ENABLE = 1;
+            public const int IDTYPE = 2;
+            public const int FROM = 3;
+            public const int TO = 4;
+        }
     }
 }

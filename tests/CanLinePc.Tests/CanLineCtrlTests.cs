@@ -13,7 +13,7 @@ namespace CanLinePc.Tests
     {
         private readonly CanLineCtrl cl = new CanLineCtrl();
 
-        public void Dispose() { cl.clClose(); }
+        public void Dispose() { if (cl.IsAlive) cl.clClose(); }
 
         private void StartCan()
         {

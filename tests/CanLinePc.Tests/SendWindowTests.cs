@@ -18,7 +18,7 @@ namespace CanLinePc.Tests
 
         public void Dispose()
         {
-            cl.clClose();
+            if (cl.IsAlive) cl.clClose();
             MainWindowTests.CloseMain(main);
         }
 
