@@ -1094,7 +1094,8 @@ namespace CanLinePc
 
         /// <summary>
         /// Swaps every column except the row number with the row above and keeps the moved row
-        /// selected. Nothing happens on the first row. Values move as text through GridValue.
+        /// selected. Nothing happens on the first row. Values move as text through GridValue; the
+        /// bit-size clamp is off during the copy, as each row's values fit together as they are.
         /// </summary>
         private void btnUpp1_Click(object sender, EventArgs e)
         {
@@ -1108,6 +1109,7 @@ namespace CanLinePc
                 int Idx = dGrid[g].CurrentRow.Index;
                 // Returning here still passes through finally, so layout is resumed.
                 if (Idx == 0) return;
+                FbLoadEnd = false;
                 string[] sTmp = new string[dGrid[g].ColumnCount];
                 for (int i = 1; i < dGrid[g].ColumnCount; i++)
                 {
@@ -1127,6 +1129,7 @@ namespace CanLinePc
             }
             finally
             {
+                FbLoadEnd = true;
                 dGrid[g].ResumeLayout();
             }
 
@@ -1146,6 +1149,7 @@ namespace CanLinePc
             {
                 int Idx = dGrid[g].CurrentRow.Index;
                 if (dGrid[g].Rows.Count - 1 == Idx) return;
+                FbLoadEnd = false;
                 string[] sTmp = new string[dGrid[g].ColumnCount];
                 for (int i = 1; i < dGrid[g].ColumnCount; i++)
                 {
@@ -1165,6 +1169,7 @@ namespace CanLinePc
             }
             finally
             {
+                FbLoadEnd = true;
                 dGrid[g].ResumeLayout();
             }
         }
@@ -1240,10 +1245,11 @@ namespace CanLinePc
                 {
                     dGrid[g][COLS.ID, r].Value = frm.ID.ToString("X2");
                 }
+                // The endian is written before the bits so the bit-size clamp uses the new one.
+                dGrid[g][COLS.ENDIAN, r].Value = EndianItems[frm.Endian];
                 dGrid[g][COLS.START_BIT, r].Value = frm.StartBit;
                 dGrid[g][COLS.BIT_SIZE, r].Value = frm.BitSize;
                 dGrid[g][COLS.SIGNED, r].Value = frm.Signed;
-                dGrid[g][COLS.ENDIAN, r].Value = EndianItems[frm.Endian];
                 dGrid[g][COLS.SCALE, r].Value = frm.BitScale;
                 dGrid[g][COLS.OFFSET, r].Value = frm.Offset;
                 dGrid[g][COLS.UNIT, r].Value = frm.Unit;
