@@ -198,9 +198,10 @@ namespace CanLinePc
             // プロジェクトへ設定値保存
             if (FbEdited)
             {
-                // Both pages are saved only when something was edited since loading.
+                // Saved only when something was edited since loading. The signal page is filled
+                // only when opened and saved when left, so it is saved here only while showing.
                 SaveGrid();
-                SaveGrid3();
+                if (tabControl2.SelectedIndex == 1) SaveGrid3();
                 FbEdited = false;
             }
 
@@ -1315,12 +1316,13 @@ namespace CanLinePc
                 {
                     // The value is clamped to the signal's range. For example, with min 0 and max
                     // 100, typing 150 gives 100. The message appears only for a user edit (the
-                    // cell is dirty); paste and the Up/Down buttons clamp silently.
+                    // cell is in edit mode; Mono has already cleared IsCurrentCellDirty here);
+                    // paste and the Up/Down buttons clamp silently.
                     if (tmpfloat < min)
                     {
                         tmpfloat = min;
                         // 編集中は表示しない
-                        if (dgv.IsCurrentCellDirty)
+                        if (dgv.IsCurrentCellInEditMode)
                         {
                             MessageBox.Show(string.Format(Properties.Resources.MsgBelowMinimum, min),
                                 Properties.Resources.MsgError,
@@ -1332,7 +1334,7 @@ namespace CanLinePc
                     else if (tmpfloat > max)
                     {
                         tmpfloat = max;
-                        if (dgv.IsCurrentCellDirty)
+                        if (dgv.IsCurrentCellInEditMode)
                         {
                             MessageBox.Show(string.Format(Properties.Resources.MsgAboveMaximum, max),
                                 Properties.Resources.MsgError,
@@ -1348,7 +1350,7 @@ namespace CanLinePc
                 }
             }
             // Only user edits mark the form as edited. The writes made by LoadGrid3 do not.
-            if (dgv.IsCurrentCellDirty)
+            if (dgv.IsCurrentCellInEditMode)
             {
                 FbEdited = true;
             }

@@ -113,7 +113,8 @@ namespace CanLinePc
             {
                 FbEdited = false;
                 SaveGrid();
-                SaveGrid2();
+                // The signal page is filled only when opened and saved when left.
+                if (tabControl1.SelectedIndex == 1) SaveGrid2();
             }
 
             if (FfrmEditSignal != null)
@@ -1211,10 +1212,10 @@ namespace CanLinePc
                             {
                                 value = minValue;
 
-                                // IsCurrentCellDirty is true only for a value the user typed, so
+                                // The cell is in edit mode only for a value the user typed, so
                                 // programmatic writes such as LoadGrid2 or the Up and Down buttons
                                 // are clamped without a message.
-                                if (gv.IsCurrentCellDirty) // 編集あった？
+                                if (gv.IsCurrentCellInEditMode) // 編集あった？
                                 {
                                     MessageBox.Show(string.Format(Properties.Resources.MsgBelowMinimum, minValue),
                                                     Properties.Resources.MsgError,
@@ -1226,7 +1227,7 @@ namespace CanLinePc
                             {
                                 value = maxValue;
 
-                                if (gv.IsCurrentCellDirty) // 編集あった？
+                                if (gv.IsCurrentCellInEditMode) // 編集あった？
                                 {
                                     MessageBox.Show(string.Format(Properties.Resources.MsgAboveMaximum, maxValue),
                                                     Properties.Resources.MsgError,
@@ -1244,7 +1245,7 @@ namespace CanLinePc
                 }
             }
 
-            if (gv.IsCurrentCellDirty) // 編集あった？
+            if (gv.IsCurrentCellInEditMode) // 編集あった？
             {
                 FbEdited = true;
             }

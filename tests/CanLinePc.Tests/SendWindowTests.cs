@@ -173,5 +173,41 @@ namespace CanLinePc.Tests
             Assert.Equal("07", Ctl<DataGridView>(lf, "dGrid")[frmLinSend.COLS.D1, 0].Value);
             lf.Close();
         }
+
+        // Values set on the signal page survive a close that did not open it; a typed value out of
+        // range shows the range message, is clamped, and is kept when closed from that page.
+        private void CheckSignalValue(Func<Form> open, string data, string tab, string grid, int valueCol, string max, Func<string> stored)
+        {
+            string before = stored();
+            Form f = open();
+            Ctl<DataGridView>(f, data)[frmCanSend.COLS.D0, 0].Value = "01";
+            f.Close();
+            Assert.Equal(before, stored());
+            f = open();
+            Ctl<TabControl>(f, tab).SelectedIndex = 1;
+            DataGridView sg = Ctl<DataGridView>(f, grid);
+            sg.CurrentCell = sg[valueCol, 0];
+            sg.BeginEdit(true);
+            sg.EditingControl.Text = "200";
+            List<string> msgs = MainUi.WithBoxesClosed(() => sg.EndEdit());
+            f.Close();
+            Assert.Equal(new[] { string.Format(Properties.Resources.MsgAboveMaximum, max) }, msgs);
+            Assert.Equal(max, stored());
+        }
+
+        [Fact]
+        public void SignalValuesSurviveCloseAndTypedValuesAreRangeChecked()
+        {
+            CanLineProj.SIGNAL_INFO speed = Sig("Speed", 0x123, 16, 16, 1, 1, 0), level = Sig("Level", 0x3C, 8, 4, 1, 0.5, 0);
+            speed.Max = "120";
+            level.Max = "5";
+            prj.CanSend[0, 0].ID = 0x123;
+            prj.Signals[0].Add(speed);
+            prj.Signals[(int)NW_TYPE.LIN].Add(level);
+            prj.CanSignalValues.Add(new CanLineProj.CAN_SIGNAL_VALUE { SignalName = "Speed", Value = "110", Step = "10" });
+            prj.LinSignalValues.Add(new CanLineProj.LIN_SIGNAL_VALUE { SignalName = "Level", Value = "3.5", Step = "0.5" });
+            CheckSignalValue(() => Open(new frmCanSend(ref cl, ref prj, main)), "dGrid1", "tabControl2", "dGrid3", frmCanSend.COLS3.VALUE, "120", () => prj.CanSignalValues[0].Value);
+            CheckSignalValue(() => Open(new frmLinSend(ref cl, ref prj, main)), "dGrid", "tabControl1", "dGrid2", frmLinSend.COLS2.VALUE, "5", () => prj.LinSignalValues[0].Value);
+        }
     }
 }
