@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -66,6 +68,32 @@ namespace CanLinePc.Tests
             finally
             {
                 CloseMain(main);
+            }
+        }
+
+        [Theory]
+        [InlineData("ja", "ファイル(&F)", "確認")]
+        [InlineData("en", "&File", "Confirm")]
+        public void MainWindowAndMessagesFollowUiCulture(string culture, string fileMenu, string confirm)
+        {
+            CultureInfo old = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(culture);
+            try
+            {
+                frmMain main = OpenMain();
+                try
+                {
+                    Assert.Equal(fileMenu, Field<ToolStripMenuItem>(main, "mnuFile").Text);
+                    Assert.Equal(confirm, Properties.Resources.MsgConfirm);
+                }
+                finally
+                {
+                    CloseMain(main);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = old;
             }
         }
 
