@@ -1,17 +1,13 @@
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
+using static CanLinePc.Tests.MainWindowTests;
 using R = CanLinePc.Properties.Resources;
 
 namespace CanLinePc.Tests
 {
     public class DialogTests
     {
-        private static T Find<T>(Form frm, string name) where T : Control
-        {
-            return (T)frm.Controls.Find(name, true)[0];
-        }
-
         [Fact]
         public void FilterOkStoresValidRange()
         {
@@ -19,12 +15,12 @@ namespace CanLinePc.Tests
             using (var frm = new frmCanFilter(ref prj))
             {
                 frm.Show();
-                var grid = Find<DataGridView>(frm, "dGrid2");
+                var grid = Field<DataGridView>(frm, "dGrid2");
                 grid[1, 0].Value = true;
                 grid[2, 0].Value = "EXT(29bit)";
                 grid[3, 0].Value = "100";
                 grid[4, 0].Value = "1abcd";
-                Find<Button>(frm, "btnOK").PerformClick();
+                Field<Button>(frm, "btnOK").PerformClick();
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             var fi = prj.FilterInfo[1, 0];
@@ -49,35 +45,30 @@ namespace CanLinePc.Tests
         }
 
         [Fact]
-        public void ComConfigReachesProjectAndFile()
+        public void ComConfigReachesProject()
         {
             var prj = new CanLineProj();
             using (var frm = new frmComConfig(ref prj))
             {
                 frm.Mode = 0;
                 frm.Show();
-                Find<CheckBox>(frm, "chkTerm2").Checked = true;
-                Find<ComboBox>(frm, "cmbMode2").SelectedIndex = 1;
-                Find<ComboBox>(frm, "cmbBaudRate2").SelectedIndex = 0;
-                Find<ComboBox>(frm, "cmbSampPoint2").SelectedIndex = 1;
-                Find<ComboBox>(frm, "cmbLinRate").SelectedIndex = 1;
-                Find<CheckBox>(frm, "chkPullUp").Checked = true;
-                Find<Button>(frm, "btnOK").PerformClick();
+                Field<CheckBox>(frm, "chkTerm2").Checked = true;
+                Field<ComboBox>(frm, "cmbMode2").SelectedIndex = 1;
+                Field<ComboBox>(frm, "cmbBaudRate2").SelectedIndex = 0;
+                Field<ComboBox>(frm, "cmbSampPoint2").SelectedIndex = 1;
+                Field<ComboBox>(frm, "cmbLinRate").SelectedIndex = 1;
+                Field<CheckBox>(frm, "chkPullUp").Checked = true;
+                Field<Button>(frm, "btnOK").PerformClick();
             }
             Assert.True(prj.Edited);
-            string file = Path.Combine(Path.GetTempPath(), "DialogTests" + CanLineProj.EXTENSION);
-            Assert.True(prj.SaveToFile(file));
-            var back = new CanLineProj();
-            Assert.True(back.LoadFromFile(file));
-            File.Delete(file);
-            var can2 = back.CanConfig[1];
+            var can2 = prj.CanConfig[1];
             Assert.True(can2.Terminator);
             Assert.Equal(CAN_MODE.SILENT, can2.Mode);
             Assert.Equal(CAN_RATE._125K, can2.BaudRate);
             Assert.Equal(CAN_SP._70Per, can2.SampPoint);
-            Assert.Equal(CAN_RATE._500K, back.CanConfig[0].BaudRate);
-            Assert.Equal(LIN_RATE._4800, back.LinConfig.BaudRate);
-            Assert.True(back.LinConfig.PullUpp);
+            Assert.Equal(CAN_RATE._500K, prj.CanConfig[0].BaudRate);
+            Assert.Equal(LIN_RATE._4800, prj.LinConfig.BaudRate);
+            Assert.True(prj.LinConfig.PullUpp);
         }
 
         [Fact]

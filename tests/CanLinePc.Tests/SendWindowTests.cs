@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static CanLinePc.Tests.MainWindowTests;
 
 namespace CanLinePc.Tests
 {
@@ -20,11 +21,6 @@ namespace CanLinePc.Tests
         {
             if (cl.IsAlive) cl.clClose();
             MainWindowTests.CloseMain(main);
-        }
-
-        private static T Ctl<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
         }
 
         private static void Call(object obj, string method, params object[] args)
@@ -80,7 +76,7 @@ namespace CanLinePc.Tests
             prj.CanSendType[0] = 1;
             prj.CanRepeCount[0] = 2;
             frmCanSend f = Open(new frmCanSend(ref cl, ref prj, main));
-            DataGridView g = Ctl<DataGridView>(f, "dGrid1");
+            DataGridView g = Field<DataGridView>(f, "dGrid1");
 
             ClickCell(g, frmCanSend.COLS.SEND, 0);
             var msgs = Collect(50);
@@ -88,7 +84,7 @@ namespace CanLinePc.Tests
             Assert.All(msgs, m => Assert.Equal(0x123u, m.CanMsg.Id));
             Assert.Equal(prj.CanSend[0, 0].Data, msgs[1].CanMsg.Data);
 
-            Button start = Ctl<Button>(f, "btnStart1");
+            Button start = Field<Button>(f, "btnStart1");
             start.PerformClick();
             Assert.Equal("Update", g[frmCanSend.COLS.SEND, 0].Value);
             WaitStopped(f, start);
@@ -114,7 +110,7 @@ namespace CanLinePc.Tests
             prj.LinSendType = (int)LIN_SEND_TYPE.SCHEDULE;
             prj.LinRepeCount = 2;
             frmLinSend f = Open(new frmLinSend(ref cl, ref prj, main));
-            DataGridView g = Ctl<DataGridView>(f, "dGrid");
+            DataGridView g = Field<DataGridView>(f, "dGrid");
 
             ClickCell(g, frmLinSend.COLS.SEND, 0);
             var msgs = Collect(50);
@@ -123,7 +119,7 @@ namespace CanLinePc.Tests
             Assert.Equal(0x3C, msgs[0].LinMsg.Id);
             Assert.Equal((byte)CanLineCtrl.LIN_MODE.ENHANCED, msgs[0].LinMsg.Status);
 
-            Button start = Ctl<Button>(f, "btnStart");
+            Button start = Field<Button>(f, "btnStart");
             start.PerformClick();
             Assert.Equal("Update", g[frmLinSend.COLS.SEND, 1].Value);
             WaitStopped(f, start);
@@ -148,29 +144,29 @@ namespace CanLinePc.Tests
             prj.Signals[0].Add(Sig("Temp", 0x123, 7, 8, 0, 1, -40));
             prj.Signals[(int)NW_TYPE.LIN].Add(Sig("Level", 0x3C, 8, 4, 1, 0.5, 0));
             frmCanSend f = Open(new frmCanSend(ref cl, ref prj, main));
-            Ctl<TabControl>(f, "tabControl2").SelectedIndex = 1;
-            DataGridView sg = Ctl<DataGridView>(f, "dGrid3");
+            Field<TabControl>(f, "tabControl2").SelectedIndex = 1;
+            DataGridView sg = Field<DataGridView>(f, "dGrid3");
             sg[frmCanSend.COLS3.VALUE, 0].Value = "100";
             ClickCell(sg, frmCanSend.COLS3.UPDATE, 0);
             sg[frmCanSend.COLS3.VALUE, 1].Value = "25";
             ClickCell(sg, frmCanSend.COLS3.UPDATE, 1);
-            DataGridView g = Ctl<DataGridView>(f, "dGrid1");
+            DataGridView g = Field<DataGridView>(f, "dGrid1");
             Assert.Equal(new[] { "41", "00", "E8", "03" },
                 Enumerable.Range(frmCanSend.COLS.D0, 4).Select(c => g[c, 0].Value.ToString()).ToArray());
 
             sg.CurrentCell = sg[frmCanSend.COLS3.NAME, 0];
-            Ctl<Button>(f, "btnSignalDetails").PerformClick();
+            Field<Button>(f, "btnSignalDetails").PerformClick();
             sg.CurrentCell = sg[frmCanSend.COLS3.NAME, 1];
             var details = (frmEditSignal)f.GetType().GetField("FfrmEditSignal", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
             Assert.Equal("Temp", details.SigName);
             f.Close();
 
             frmLinSend lf = Open(new frmLinSend(ref cl, ref prj, main));
-            Ctl<TabControl>(lf, "tabControl1").SelectedIndex = 1;
-            sg = Ctl<DataGridView>(lf, "dGrid2");
+            Field<TabControl>(lf, "tabControl1").SelectedIndex = 1;
+            sg = Field<DataGridView>(lf, "dGrid2");
             sg[frmLinSend.COLS2.VALUE, 0].Value = "3.5";
             ClickCell(sg, frmLinSend.COLS2.UPDATE, 0);
-            Assert.Equal("07", Ctl<DataGridView>(lf, "dGrid")[frmLinSend.COLS.D1, 0].Value);
+            Assert.Equal("07", Field<DataGridView>(lf, "dGrid")[frmLinSend.COLS.D1, 0].Value);
             lf.Close();
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -10,28 +9,6 @@ namespace CanLinePc.Tests
 {
     public class SignalConfigTests
     {
-        // Runs act while a timer closes every message box it opens; returns their texts.
-        static List<string> Messages(Action act)
-        {
-            List<string> texts = new List<string>();
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                        f.Close();
-                        break;
-                    }
-                }
-            };
-            t.Start();
-            try { act(); } finally { t.Dispose(); }
-            return texts;
-        }
-
         static CanLineProj.SIGNAL_INFO Sig(string name, uint id)
         {
             return new CanLineProj.SIGNAL_INFO { Name = name, ID = id, StartBit = 0, BitSize = 8, Scale = 1, Unit = "", Min = "", Max = "", Comment = "" };
@@ -134,7 +111,7 @@ namespace CanLinePc.Tests
                     TextBox t = Field<TextBox>(frm, box);
                     string keep = t.Text;
                     t.Text = text;
-                    Assert.Equal(new[] { msg }, Messages(ok.PerformClick));
+                    Assert.Equal(new[] { msg }, MainUi.WithBoxesClosed(ok.PerformClick));
                     t.Text = keep;
                 };
                 check("txbStartBit", "64", Properties.Resources.MsgRange0To63);
@@ -147,7 +124,7 @@ namespace CanLinePc.Tests
 
                 Field<TextBox>(frm, "txbBitSize").Text = "64";
                 Field<TextBox>(frm, "txbMin").Text = "-1.5";
-                Assert.Empty(Messages(ok.PerformClick));
+                Assert.Empty(MainUi.WithBoxesClosed(ok.PerformClick));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
                 Assert.Equal(new object[] { 64, "-1.5", 0x123u }, new object[] { frm.BitSize, frm.Min, frm.ID });
             }
@@ -181,10 +158,10 @@ namespace CanLinePc.Tests
                 Field<TextBox>(frm, "txbLogRate").Text = "50";
 
                 Button save = Field<Button>(frm, "btnSave");
-                Assert.Equal(new[] { Properties.Resources.MsgInvalidYRange }, Messages(save.PerformClick));
+                Assert.Equal(new[] { Properties.Resources.MsgInvalidYRange }, MainUi.WithBoxesClosed(save.PerformClick));
                 Assert.False(prj.Edited);
                 Field<TextBox>(frm, "txbY_Max2").Text = "50";
-                Assert.Empty(Messages(save.PerformClick));
+                Assert.Empty(MainUi.WithBoxesClosed(save.PerformClick));
             }
             finally
             {
