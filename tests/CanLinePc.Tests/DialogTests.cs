@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using static CanLinePc.Tests.MainWindowTests;
@@ -69,6 +72,64 @@ namespace CanLinePc.Tests
             Assert.Equal(CAN_RATE._500K, prj.CanConfig[0].BaudRate);
             Assert.Equal(LIN_RATE._4800, prj.LinConfig.BaudRate);
             Assert.True(prj.LinConfig.PullUpp);
+        }
+
+        [Fact]
+        public void SystemOkStoresProductIdAndLanguage()
+        {
+            frmMain f = OpenMain();
+            try
+            {
+                List<string> boxes = MainUi.WithBoxesClosed(() => MainUi.Click(f, "mnuSystem"), null, m =>
+                {
+                    Field<CheckBox>(m, "chkPidOpen").Checked = true;
+                    Field<ComboBox>(m, "cmbProductID").Text = "CL1A0002";
+                    Field<ComboBox>(m, "cmbLanguage").SelectedIndex = SystemSetting.LANG_ENGLISH;
+                    Field<Button>(m, "btnOK").PerformClick();
+                });
+                Assert.Equal(new List<string> { "frmSystem", R.MsgLanguageChanged }, boxes);
+                Idle(f);
+                Assert.EndsWith(" - " + R.ProductIdLabel + "CL1A0002", f.Text);
+                // What the next start reads.
+                Assert.True(SystemSetting.LoadFromFile());
+                var sys = SystemSetting.SysData;
+                Assert.Equal(new object[] { true, "CL1A0002", SystemSetting.LANG_ENGLISH }, new object[] { sys.PidOpen, sys.ProductID, sys.Language });
+            }
+            finally
+            {
+                SystemSetting.SysData.PidOpen = false;
+                SystemSetting.SysData.ProductID = "";
+                SystemSetting.SysData.Language = SystemSetting.LANG_AUTO;
+                CloseMain(f);
+            }
+        }
+
+        [Fact]
+        public void FirmwareUpdateSendsTheChosenFile()
+        {
+            // Two whole blocks and a short one.
+            byte[] image = new byte[frmFirmUpdate.BLOCK_SIZE * 2 + 10];
+            new Random(1).NextBytes(image);
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, image);
+            frmMain f = OpenMain();
+            try
+            {
+                List<string> boxes = MainUi.WithBoxesClosed(() => MainUi.Click(f, "mnuFirmUpdate"), file, m =>
+                {
+                    Field<Button>(m, "btnFile").PerformClick();
+                    Field<Button>(m, "btnUpdate").PerformClick();
+                    m.Close();
+                });
+                // After the dialog and its file dialog: the confirmation, then the result.
+                Assert.Equal(new[] { R.MsgConfirmFirmwareUpdate, R.MsgFirmwareUpdateComplete }, boxes.Skip(2));
+                Assert.Equal(image, FTD2XX_NET.SimAdapter.FirmwareImage);
+            }
+            finally
+            {
+                CloseMain(f);
+                File.Delete(file);
+            }
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -61,30 +62,50 @@ namespace CanLinePc.Tests
             MainWindowTests.CloseMain(f);
         }
 
-        public static void Send(frmMain f, byte d0, byte d1)
+        public static void Send(frmMain f, byte d0, byte d1, uint id = 0x100)
         {
-            CAN_SEND cs = new CAN_SEND { ChNo = 0, ID = 0x100, Dlc = 8 };
+            CAN_SEND cs = new CAN_SEND { ChNo = 0, ID = id, Dlc = 8 };
             cs.Data[0] = d0;
             cs.Data[1] = d1;
             Assert.True(f.FClctr.clCanSend(cs));
         }
 
         /// <summary>
-        /// Runs act while a timer closes every modal box it opens; returns their texts.
+        /// Runs act while a timer answers each modal box it opens, once: a file dialog with file,
+        /// a message box with Yes, another form with answer when given, else by closing it.
+        /// Returns their texts (a form's type name when it has none).
         /// </summary>
-        public static List<string> WithBoxesClosed(Action act)
+        public static List<string> WithBoxesClosed(Action act, string file = null, Action<Form> answer = null)
         {
             List<string> texts = new List<string>();
+            List<Form> seen = new List<Form>();
+            int ticks = 0;
             using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 t.Tick += (s, e) =>
                 {
-                    foreach (Form m in new List<Form>(Application.OpenForms.Cast()))
+                    // After 20 s every box is closed, so an answer that does not end its box fails
+                    // the test instead of hanging it.
+                    bool late = ++ticks > 200;
+                    foreach (Form m in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (!m.Modal) continue;
+                        if (m.Modal && late) m.Close();
+                        if (!m.Modal || seen.Contains(m)) continue;
+                        seen.Add(m);
                         FieldInfo fi = m.GetType().GetField("msgbox_text", NP);
                         texts.Add(fi != null ? (string)fi.GetValue(m) : m.GetType().Name);
-                        m.Close();
+                        // Mono's timer does not tick while its handler runs, so whatever may open
+                        // another box runs after it.
+                        FieldInfo owner = m.GetType().GetField("owner", NP);
+                        if (owner != null) m.BeginInvoke((Action)(() =>
+                        {
+                            FileDialog d = (FileDialog)owner.GetValue(m);
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", NP).GetValue(d)).Text = file;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", NP).GetValue(d)).PerformClick();
+                        }));
+                        else if (fi != null) m.DialogResult = DialogResult.Yes;
+                        else if (answer != null) m.BeginInvoke(answer, m);
+                        else m.Close();
                     }
                 };
                 t.Start();
@@ -92,8 +113,6 @@ namespace CanLinePc.Tests
             }
             return texts;
         }
-
-        static IEnumerable<Form> Cast(this FormCollection c) { foreach (Form m in c) yield return m; }
     }
 
     public class MeasurementTests
@@ -118,6 +137,68 @@ namespace CanLinePc.Tests
                 string[] lines = File.ReadAllLines(Directory.GetFiles(dir, "SignalLog_*.csv")[0]);
                 Assert.Equal("Time[ms],Speed[km/h]", lines[0]);
                 Assert.Equal("0,2320", lines[1]);
+            }
+            finally
+            {
+                MainUi.Close(f);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void FilterReachesAdapterAtStart()
+        {
+            CanLineProj prj = new CanLineProj();
+            prj.FilterInfo[1, 0] = new CanLineProj.FILTER_INFO { Enable = true, FromID = "100", ToID = "1FF" };
+            frmMain f = MainUi.Open(prj);
+            try
+            {
+                Assert.Equal("Filter On", MainUi.Get<ToolStripStatusLabel>(f, "sslCan2Filter").Text);
+                MainUi.Click(f, "tsbStart");
+                MainUi.Send(f, 0, 0, 0x300);
+                MainUi.Send(f, 0, 0);
+                Label cnt = MainUi.Get<Label>(f, "lblMsgCnt");
+                Assert.True(MainUi.Pump(() => cnt.Text == "3"));
+                MainUi.Click(f, "tsbStop");
+                // CAN1 sent both; CAN2 (key bit 0x40000000) received only the one in its range.
+                Assert.Equal(new uint[] { 0x100, 0x300, 0x40000100 }, MainUi.Get<Dictionary<uint, HCL_MSG>>(f, "FdicMsg").Keys.OrderBy(k => k));
+            }
+            finally
+            {
+                MainUi.Close(f);
+            }
+        }
+
+        [Fact]
+        public void MessageViewsSaveTheirFrames()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ml_" + Guid.NewGuid().ToString("N"))).FullName;
+            // Both views shown, whatever an earlier window left in the settings.
+            SystemSetting.SysData.MsgWindow1 = SystemSetting.SysData.MsgWindow2 = true;
+            frmMain f = MainUi.Open(new CanLineProj());
+            try
+            {
+                MainUi.Click(f, "tsbStart");
+                MainUi.Send(f, 0x34, 0x12);
+                Label cnt = MainUi.Get<Label>(f, "lblMsgCnt");
+                Assert.True(MainUi.Pump(() => cnt.Text == "2"));
+                MainUi.Click(f, "tsbStop");
+                MainWindowTests.Idle(f);
+                string log1 = Path.Combine(dir, "log1.txt"), log2 = Path.Combine(dir, "log2.txt");
+                MainUi.WithBoxesClosed(() =>
+                {
+                    MainUi.Get<Button>(f, "btnSave1").PerformClick();
+                    Assert.True(MainUi.Pump(() => MainUi.Get<MenuStrip>(f, "menuStrip1").Enabled && File.Exists(log1)));
+                }, log1);
+                Assert.Equal(new[] { String.Format(Properties.Resources.MsgFileCreated, log2) },
+                    MainUi.WithBoxesClosed(MainUi.Get<Button>(f, "btnSave2").PerformClick, log2).Skip(1));
+                foreach (string log in new[] { log1, log2 })
+                {
+                    string[] lines = File.ReadAllLines(log);
+                    Assert.Equal(3, lines.Length);
+                    Assert.EndsWith(" CAN1 TX      100  8  34 12 00 00 00 00 00 00", lines[1]);
+                    Assert.EndsWith(" CAN2 RX      100  8  34 12 00 00 00 00 00 00", lines[2]);
+                }
             }
             finally
             {
