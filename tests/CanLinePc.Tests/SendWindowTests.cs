@@ -176,12 +176,12 @@ namespace CanLinePc.Tests
         {
             string before = stored();
             Form f = open();
-            Ctl<DataGridView>(f, data)[frmCanSend.COLS.D0, 0].Value = "01";
+            Field<DataGridView>(f, data)[frmCanSend.COLS.D0, 0].Value = "01";
             f.Close();
             Assert.Equal(before, stored());
             f = open();
-            Ctl<TabControl>(f, tab).SelectedIndex = 1;
-            DataGridView sg = Ctl<DataGridView>(f, grid);
+            Field<TabControl>(f, tab).SelectedIndex = 1;
+            DataGridView sg = Field<DataGridView>(f, grid);
             sg.CurrentCell = sg[valueCol, 0];
             sg.BeginEdit(true);
             sg.EditingControl.Text = "200";

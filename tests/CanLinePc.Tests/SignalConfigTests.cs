@@ -59,29 +59,19 @@ namespace CanLinePc.Tests
             prj.Signals[0].Add(Sig("B", 0x101));
             frmSignalConfig frm = new frmSignalConfig(ref prj) { Mode = 0 };
             frm.Show();
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f is frmEditSignal)
-                    {
-                        Field<ComboBox>(f, "cmbEndian").SelectedIndex = 1;
-                        Field<TextBox>(f, "txbStartBit").Text = "0";
-                        Field<TextBox>(f, "txbBitSize").Text = "64";
-                        Field<Button>(f, "btnOK").PerformClick();
-                        break;
-                    }
-                }
-            };
             try
             {
                 DataGridView g = Field<DataGridView>(frm, "dGrid1");
                 Func<int, string> size = row => Convert.ToString(g[5, row].Value);
                 // Row B (Big) edited to Little 0/64, then moved up past the Big row A.
                 g.CurrentCell = g[1, 1];
-                t.Start();
-                Field<Button>(frm, "btnEdit1").PerformClick();
+                MainUi.WithBoxesClosed(Field<Button>(frm, "btnEdit1").PerformClick, null, f =>
+                {
+                    Field<ComboBox>(f, "cmbEndian").SelectedIndex = 1;
+                    Field<TextBox>(f, "txbStartBit").Text = "0";
+                    Field<TextBox>(f, "txbBitSize").Text = "64";
+                    Field<Button>(f, "btnOK").PerformClick();
+                });
                 Assert.Equal("64", size(1));
                 Field<Button>(frm, "btnUpp1").PerformClick();
                 Assert.Equal(new[] { "64", "8" }, new[] { size(0), size(1) });
@@ -91,7 +81,6 @@ namespace CanLinePc.Tests
             }
             finally
             {
-                t.Dispose();
                 frm.Dispose();
             }
         }
