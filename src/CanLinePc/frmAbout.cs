@@ -18,7 +18,7 @@ namespace CanLinePc
         private void frmAbout_Load(object sender, EventArgs e)
         {
             this.lblProduct.Text = Application.ProductName;
-            this.lblVersion.Text = "Version " + this.Version;
+            this.lblVersion.Text = String.Format(new System.ComponentModel.ComponentResourceManager(typeof(frmAbout)).GetString("VersionFormat"), this.Version);
         }
     }
 }

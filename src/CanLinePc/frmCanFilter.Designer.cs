@@ -20,6 +20,7 @@ namespace CanLinePc
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmCanFilter));
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.dGrid1 = new System.Windows.Forms.DataGridView();
@@ -81,27 +82,27 @@ namespace CanLinePc
             //
             // colEnable1
             //
-            this.colEnable1.HeaderText = "Enable";
+            resources.ApplyResources(this.colEnable1, "colEnable1");
             this.colEnable1.Name = "colEnable1";
             this.colEnable1.Width = 60;
             //
             // colIdType1
             //
-            this.colIdType1.HeaderText = "ID type";
+            resources.ApplyResources(this.colIdType1, "colIdType1");
             this.colIdType1.Items.AddRange(new object[] { "STD(11bit)", "EXT(29bit)" });
             this.colIdType1.Name = "colIdType1";
             this.colIdType1.Width = 100;
             //
             // colFrom1
             //
-            this.colFrom1.HeaderText = "From ID";
+            resources.ApplyResources(this.colFrom1, "colFrom1");
             this.colFrom1.MaxInputLength = 8;
             this.colFrom1.Name = "colFrom1";
             this.colFrom1.Width = 100;
             //
             // colTo1
             //
-            this.colTo1.HeaderText = "To ID";
+            resources.ApplyResources(this.colTo1, "colTo1");
             this.colTo1.MaxInputLength = 8;
             this.colTo1.Name = "colTo1";
             this.colTo1.Width = 100;
@@ -138,27 +139,27 @@ namespace CanLinePc
             //
             // colEnable2
             //
-            this.colEnable2.HeaderText = "Enable";
+            resources.ApplyResources(this.colEnable2, "colEnable2");
             this.colEnable2.Name = "colEnable2";
             this.colEnable2.Width = 60;
             //
             // colIdType2
             //
-            this.colIdType2.HeaderText = "ID type";
+            resources.ApplyResources(this.colIdType2, "colIdType2");
             this.colIdType2.Items.AddRange(new object[] { "STD(11bit)", "EXT(29bit)" });
             this.colIdType2.Name = "colIdType2";
             this.colIdType2.Width = 100;
             //
             // colFrom2
             //
-            this.colFrom2.HeaderText = "From ID";
+            resources.ApplyResources(this.colFrom2, "colFrom2");
             this.colFrom2.MaxInputLength = 8;
             this.colFrom2.Name = "colFrom2";
             this.colFrom2.Width = 100;
             //
             // colTo2
             //
-            this.colTo2.HeaderText = "To ID";
+            resources.ApplyResources(this.colTo2, "colTo2");
             this.colTo2.MaxInputLength = 8;
             this.colTo2.Name = "colTo2";
             this.colTo2.Width = 100;
@@ -179,7 +180,7 @@ namespace CanLinePc
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(80, 25);
             this.btnCancel.TabIndex = 2;
-            this.btnCancel.Text = "Cancel";
+            resources.ApplyResources(this.btnCancel, "btnCancel");
             //
             // frmCanFilter
             //
@@ -194,7 +195,7 @@ namespace CanLinePc
             this.Name = "frmCanFilter";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Receive Filter";
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
         }
 

@@ -20,6 +20,7 @@ namespace CanLinePc
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmComConfig));
             this.grpCan1 = new System.Windows.Forms.GroupBox();
             this.chkTerm1 = new System.Windows.Forms.CheckBox();
             this.lblMode1 = new System.Windows.Forms.Label();
@@ -66,19 +67,19 @@ namespace CanLinePc
             this.chkTerm1.Location = new System.Drawing.Point(12, 22);
             this.chkTerm1.Name = "chkTerm1";
             this.chkTerm1.TabIndex = 0;
-            this.chkTerm1.Text = "Terminator";
+            resources.ApplyResources(this.chkTerm1, "chkTerm1");
             //
             // lblMode1
             //
             this.lblMode1.AutoSize = true;
             this.lblMode1.Location = new System.Drawing.Point(12, 52);
             this.lblMode1.Name = "lblMode1";
-            this.lblMode1.Text = "Mode";
+            resources.ApplyResources(this.lblMode1, "lblMode1");
             //
             // cmbMode1
             //
             this.cmbMode1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbMode1.Items.AddRange(new object[] { "Normal", "Silent" });
+            this.cmbMode1.Items.AddRange(new object[] { resources.GetString("cmbMode1.Items"), resources.GetString("cmbMode1.Items1") });
             this.cmbMode1.Location = new System.Drawing.Point(95, 49);
             this.cmbMode1.Name = "cmbMode1";
             this.cmbMode1.Size = new System.Drawing.Size(95, 21);
@@ -89,7 +90,7 @@ namespace CanLinePc
             this.lblBaudRate1.AutoSize = true;
             this.lblBaudRate1.Location = new System.Drawing.Point(12, 80);
             this.lblBaudRate1.Name = "lblBaudRate1";
-            this.lblBaudRate1.Text = "Baud rate";
+            resources.ApplyResources(this.lblBaudRate1, "lblBaudRate1");
             //
             // cmbBaudRate1
             //
@@ -105,7 +106,7 @@ namespace CanLinePc
             this.lblSampPoint1.AutoSize = true;
             this.lblSampPoint1.Location = new System.Drawing.Point(12, 108);
             this.lblSampPoint1.Name = "lblSampPoint1";
-            this.lblSampPoint1.Text = "Sample point";
+            resources.ApplyResources(this.lblSampPoint1, "lblSampPoint1");
             //
             // cmbSampPoint1
             //
@@ -138,19 +139,19 @@ namespace CanLinePc
             this.chkTerm2.Location = new System.Drawing.Point(12, 22);
             this.chkTerm2.Name = "chkTerm2";
             this.chkTerm2.TabIndex = 0;
-            this.chkTerm2.Text = "Terminator";
+            resources.ApplyResources(this.chkTerm2, "chkTerm2");
             //
             // lblMode2
             //
             this.lblMode2.AutoSize = true;
             this.lblMode2.Location = new System.Drawing.Point(12, 52);
             this.lblMode2.Name = "lblMode2";
-            this.lblMode2.Text = "Mode";
+            resources.ApplyResources(this.lblMode2, "lblMode2");
             //
             // cmbMode2
             //
             this.cmbMode2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbMode2.Items.AddRange(new object[] { "Normal", "Silent" });
+            this.cmbMode2.Items.AddRange(new object[] { resources.GetString("cmbMode2.Items"), resources.GetString("cmbMode2.Items1") });
             this.cmbMode2.Location = new System.Drawing.Point(95, 49);
             this.cmbMode2.Name = "cmbMode2";
             this.cmbMode2.Size = new System.Drawing.Size(95, 21);
@@ -161,7 +162,7 @@ namespace CanLinePc
             this.lblBaudRate2.AutoSize = true;
             this.lblBaudRate2.Location = new System.Drawing.Point(12, 80);
             this.lblBaudRate2.Name = "lblBaudRate2";
-            this.lblBaudRate2.Text = "Baud rate";
+            resources.ApplyResources(this.lblBaudRate2, "lblBaudRate2");
             //
             // cmbBaudRate2
             //
@@ -177,7 +178,7 @@ namespace CanLinePc
             this.lblSampPoint2.AutoSize = true;
             this.lblSampPoint2.Location = new System.Drawing.Point(12, 108);
             this.lblSampPoint2.Name = "lblSampPoint2";
-            this.lblSampPoint2.Text = "Sample point";
+            resources.ApplyResources(this.lblSampPoint2, "lblSampPoint2");
             //
             // cmbSampPoint2
             //
@@ -205,7 +206,7 @@ namespace CanLinePc
             this.lblLinRate.AutoSize = true;
             this.lblLinRate.Location = new System.Drawing.Point(12, 25);
             this.lblLinRate.Name = "lblLinRate";
-            this.lblLinRate.Text = "Baud rate";
+            resources.ApplyResources(this.lblLinRate, "lblLinRate");
             //
             // cmbLinRate
             //
@@ -222,7 +223,7 @@ namespace CanLinePc
             this.chkPullUp.Location = new System.Drawing.Point(12, 55);
             this.chkPullUp.Name = "chkPullUp";
             this.chkPullUp.TabIndex = 1;
-            this.chkPullUp.Text = "Pull-up";
+            resources.ApplyResources(this.chkPullUp, "chkPullUp");
             //
             // btnOK
             //
@@ -242,7 +243,7 @@ namespace CanLinePc
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(80, 25);
             this.btnCancel.TabIndex = 4;
-            this.btnCancel.Text = "Cancel";
+            resources.ApplyResources(this.btnCancel, "btnCancel");
             //
             // frmComConfig
             //
@@ -260,7 +261,7 @@ namespace CanLinePc
             this.Name = "frmComConfig";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Communication Settings";
+            resources.ApplyResources(this, "$this");
             this.Load += new System.EventHandler(this.frmComConfig_Load);
             this.ResumeLayout(false);
         }

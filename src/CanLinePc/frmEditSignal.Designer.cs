@@ -17,6 +17,7 @@ namespace CanLinePc
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmEditSignal));
             this.lblName = new System.Windows.Forms.Label();
             this.txbName = new System.Windows.Forms.TextBox();
             this.lblIdType = new System.Windows.Forms.Label();
@@ -52,7 +53,7 @@ namespace CanLinePc
             this.lblName.AutoSize = true;
             this.lblName.Location = new System.Drawing.Point(12, 15);
             this.lblName.Name = "lblName";
-            this.lblName.Text = "Name";
+            resources.ApplyResources(this.lblName, "lblName");
             // 
             // txbName
             // 
@@ -66,7 +67,7 @@ namespace CanLinePc
             this.lblIdType.AutoSize = true;
             this.lblIdType.Location = new System.Drawing.Point(12, 43);
             this.lblIdType.Name = "lblIdType";
-            this.lblIdType.Text = "ID Type";
+            resources.ApplyResources(this.lblIdType, "lblIdType");
             // 
             // cmbIdType
             // 
@@ -82,7 +83,7 @@ namespace CanLinePc
             this.lblID.AutoSize = true;
             this.lblID.Location = new System.Drawing.Point(12, 71);
             this.lblID.Name = "lblID";
-            this.lblID.Text = "ID (hex)";
+            resources.ApplyResources(this.lblID, "lblID");
             // 
             // txbID
             // 
@@ -96,7 +97,7 @@ namespace CanLinePc
             this.lblStartBit.AutoSize = true;
             this.lblStartBit.Location = new System.Drawing.Point(12, 99);
             this.lblStartBit.Name = "lblStartBit";
-            this.lblStartBit.Text = "Start Bit";
+            resources.ApplyResources(this.lblStartBit, "lblStartBit");
             // 
             // txbStartBit
             // 
@@ -110,7 +111,7 @@ namespace CanLinePc
             this.lblBitSize.AutoSize = true;
             this.lblBitSize.Location = new System.Drawing.Point(12, 127);
             this.lblBitSize.Name = "lblBitSize";
-            this.lblBitSize.Text = "Bit Size";
+            resources.ApplyResources(this.lblBitSize, "lblBitSize");
             // 
             // txbBitSize
             // 
@@ -124,7 +125,7 @@ namespace CanLinePc
             this.lblSigned.AutoSize = true;
             this.lblSigned.Location = new System.Drawing.Point(12, 155);
             this.lblSigned.Name = "lblSigned";
-            this.lblSigned.Text = "Signed";
+            resources.ApplyResources(this.lblSigned, "lblSigned");
             // 
             // chkSigned
             // 
@@ -138,7 +139,7 @@ namespace CanLinePc
             this.lblEndian.AutoSize = true;
             this.lblEndian.Location = new System.Drawing.Point(12, 183);
             this.lblEndian.Name = "lblEndian";
-            this.lblEndian.Text = "Endian";
+            resources.ApplyResources(this.lblEndian, "lblEndian");
             // 
             // cmbEndian
             // 
@@ -154,7 +155,7 @@ namespace CanLinePc
             this.lblScale.AutoSize = true;
             this.lblScale.Location = new System.Drawing.Point(12, 211);
             this.lblScale.Name = "lblScale";
-            this.lblScale.Text = "Scale";
+            resources.ApplyResources(this.lblScale, "lblScale");
             // 
             // txbScale
             // 
@@ -168,7 +169,7 @@ namespace CanLinePc
             this.lblOffset.AutoSize = true;
             this.lblOffset.Location = new System.Drawing.Point(12, 239);
             this.lblOffset.Name = "lblOffset";
-            this.lblOffset.Text = "Offset";
+            resources.ApplyResources(this.lblOffset, "lblOffset");
             // 
             // txbOffset
             // 
@@ -182,7 +183,7 @@ namespace CanLinePc
             this.lblUnit.AutoSize = true;
             this.lblUnit.Location = new System.Drawing.Point(12, 267);
             this.lblUnit.Name = "lblUnit";
-            this.lblUnit.Text = "Unit";
+            resources.ApplyResources(this.lblUnit, "lblUnit");
             // 
             // txbUnit
             // 
@@ -196,7 +197,7 @@ namespace CanLinePc
             this.lblMin.AutoSize = true;
             this.lblMin.Location = new System.Drawing.Point(12, 295);
             this.lblMin.Name = "lblMin";
-            this.lblMin.Text = "Min";
+            resources.ApplyResources(this.lblMin, "lblMin");
             // 
             // txbMin
             // 
@@ -210,7 +211,7 @@ namespace CanLinePc
             this.lblMax.AutoSize = true;
             this.lblMax.Location = new System.Drawing.Point(12, 323);
             this.lblMax.Name = "lblMax";
-            this.lblMax.Text = "Max";
+            resources.ApplyResources(this.lblMax, "lblMax");
             // 
             // txbMax
             // 
@@ -224,7 +225,7 @@ namespace CanLinePc
             this.lblComment.AutoSize = true;
             this.lblComment.Location = new System.Drawing.Point(12, 351);
             this.lblComment.Name = "lblComment";
-            this.lblComment.Text = "Comment";
+            resources.ApplyResources(this.lblComment, "lblComment");
             // 
             // txbComment
             // 
@@ -249,7 +250,7 @@ namespace CanLinePc
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(80, 26);
             this.btnCancel.TabIndex = 14;
-            this.btnCancel.Text = "Cancel";
+            resources.ApplyResources(this.btnCancel, "btnCancel");
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 

@@ -20,6 +20,7 @@ namespace CanLinePc
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmErrorMsg));
             this.lblMessage = new System.Windows.Forms.Label();
             this.btnOK = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -51,7 +52,7 @@ namespace CanLinePc
             this.Name = "frmErrorMsg";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Error";
+            resources.ApplyResources(this, "$this");
             this.Load += new System.EventHandler(this.frmErrorMsg_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

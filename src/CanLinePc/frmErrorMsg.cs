@@ -17,9 +17,7 @@ namespace CanLinePc
 
         private void frmErrorMsg_Load(object sender, EventArgs e)
         {
-            this.lblMessage.Text = "The adapter has firmware version " + this.FirmVersion + ".\r\n"
-                + "This program needs firmware version 1.1 or later.\r\n"
-                + "Install it with Help > Firmware update.";
+            this.lblMessage.Text = String.Format(new System.ComponentModel.ComponentResourceManager(typeof(frmErrorMsg)).GetString("MessageFormat"), this.FirmVersion);
         }
     }
 }

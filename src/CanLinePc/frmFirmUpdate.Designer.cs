@@ -20,6 +20,7 @@ namespace CanLinePc
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmFirmUpdate));
             this.lblFirm = new System.Windows.Forms.Label();
             this.lblFirmVer = new System.Windows.Forms.Label();
             this.lblHard = new System.Windows.Forms.Label();
@@ -38,7 +39,7 @@ namespace CanLinePc
             this.lblFirm.AutoSize = true;
             this.lblFirm.Location = new System.Drawing.Point(12, 15);
             this.lblFirm.Name = "lblFirm";
-            this.lblFirm.Text = "Firmware version";
+            resources.ApplyResources(this.lblFirm, "lblFirm");
             //
             // lblFirmVer
             //
@@ -52,7 +53,7 @@ namespace CanLinePc
             this.lblHard.AutoSize = true;
             this.lblHard.Location = new System.Drawing.Point(12, 38);
             this.lblHard.Name = "lblHard";
-            this.lblHard.Text = "Hardware version";
+            resources.ApplyResources(this.lblHard, "lblHard");
             //
             // lblHardVer
             //
@@ -66,7 +67,7 @@ namespace CanLinePc
             this.lblFile.AutoSize = true;
             this.lblFile.Location = new System.Drawing.Point(12, 68);
             this.lblFile.Name = "lblFile";
-            this.lblFile.Text = "Firmware file";
+            resources.ApplyResources(this.lblFile, "lblFile");
             //
             // txbFile
             //
@@ -102,7 +103,7 @@ namespace CanLinePc
             this.btnUpdate.Name = "btnUpdate";
             this.btnUpdate.Size = new System.Drawing.Size(80, 25);
             this.btnUpdate.TabIndex = 2;
-            this.btnUpdate.Text = "Update";
+            resources.ApplyResources(this.btnUpdate, "btnUpdate");
             this.btnUpdate.Click += new System.EventHandler(this.btnUpdate_Click);
             //
             // btnClose
@@ -112,7 +113,7 @@ namespace CanLinePc
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(80, 25);
             this.btnClose.TabIndex = 3;
-            this.btnClose.Text = "Close";
+            resources.ApplyResources(this.btnClose, "btnClose");
             //
             // frmFirmUpdate
             //
@@ -135,7 +136,7 @@ namespace CanLinePc
             this.Name = "frmFirmUpdate";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Firmware Update";
+            resources.ApplyResources(this, "$this");
             this.Load += new System.EventHandler(this.frmFirmUpdate_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -75,7 +75,7 @@ namespace CanLinePc
         {
             using (OpenFileDialog dlg = new OpenFileDialog())
             {
-                dlg.Filter = "All files (*.*)|*.*";
+                dlg.Filter = new System.ComponentModel.ComponentResourceManager(typeof(frmFirmUpdate)).GetString("FileFilter");
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     this.txbFile.Text = dlg.FileName;

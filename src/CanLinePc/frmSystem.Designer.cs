@@ -20,6 +20,7 @@ namespace CanLinePc
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSystem));
             this.chkPidOpen = new System.Windows.Forms.CheckBox();
             this.cmbProductID = new System.Windows.Forms.ComboBox();
             this.btnSearch = new System.Windows.Forms.Button();
@@ -35,7 +36,7 @@ namespace CanLinePc
             this.chkPidOpen.Location = new System.Drawing.Point(12, 15);
             this.chkPidOpen.Name = "chkPidOpen";
             this.chkPidOpen.TabIndex = 0;
-            this.chkPidOpen.Text = "Open by product ID";
+            resources.ApplyResources(this.chkPidOpen, "chkPidOpen");
             //
             // cmbProductID
             //
@@ -51,7 +52,7 @@ namespace CanLinePc
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(80, 25);
             this.btnSearch.TabIndex = 2;
-            this.btnSearch.Text = "Search";
+            resources.ApplyResources(this.btnSearch, "btnSearch");
             this.btnSearch.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             //
@@ -60,12 +61,12 @@ namespace CanLinePc
             this.lblLanguage.AutoSize = true;
             this.lblLanguage.Location = new System.Drawing.Point(12, 85);
             this.lblLanguage.Name = "lblLanguage";
-            this.lblLanguage.Text = "Language";
+            resources.ApplyResources(this.lblLanguage, "lblLanguage");
             //
             // cmbLanguage
             //
             this.cmbLanguage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbLanguage.Items.AddRange(new object[] { "Auto", "Japanese", "English" });
+            this.cmbLanguage.Items.AddRange(new object[] { resources.GetString("cmbLanguage.Items"), resources.GetString("cmbLanguage.Items1"), resources.GetString("cmbLanguage.Items2") });
             this.cmbLanguage.Location = new System.Drawing.Point(90, 82);
             this.cmbLanguage.Name = "cmbLanguage";
             this.cmbLanguage.Size = new System.Drawing.Size(140, 21);
@@ -87,7 +88,7 @@ namespace CanLinePc
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(80, 25);
             this.btnCancel.TabIndex = 5;
-            this.btnCancel.Text = "Cancel";
+            resources.ApplyResources(this.btnCancel, "btnCancel");
             //
             // frmSystem
             //
@@ -107,7 +108,7 @@ namespace CanLinePc
             this.Name = "frmSystem";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "System Settings";
+            resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
             this.PerformLayout();
         }
