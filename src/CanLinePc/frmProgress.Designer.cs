@@ -54,6 +54,9 @@ namespace CanLinePc
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "frmProgress";
             this.ShowInTaskbar = false;
+            // A caption from the start: one added later by the caller would take its height from
+            // the client area and hide the Cancel button.
+            resources.ApplyResources(this, "$this");
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.TopMost = true;
             this.ResumeLayout(false);
