@@ -77,6 +77,9 @@ namespace CanLinePc.Tests
         /// </summary>
         public static List<string> WithBoxesClosed(Action act, string file = null, Action<Form> answer = null)
         {
+            // Mono's file dialog opens in the folder it used last (kept in ~/.mono/mwf_config); one
+            // that is gone would show an error box first.
+            if (file != null) typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("RemoveClassValue", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, new object[] { "FileDialog", "LastFolder" });
             List<string> texts = new List<string>();
             List<Form> seen = new List<Form>();
             int ticks = 0;
