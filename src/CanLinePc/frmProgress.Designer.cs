@@ -47,6 +47,9 @@ namespace CanLinePc
             //
             // frmProgress
             //
+            // A caption from the start: one added later by the caller would take its height from
+            // the client area and hide the Cancel button.
+            resources.ApplyResources(this, "$this");
             this.ClientSize = new System.Drawing.Size(324, 80);
             this.ControlBox = false;
             this.Controls.Add(this.progressBar1);
@@ -54,9 +57,6 @@ namespace CanLinePc
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "frmProgress";
             this.ShowInTaskbar = false;
-            // A caption from the start: one added later by the caller would take its height from
-            // the client area and hide the Cancel button.
-            resources.ApplyResources(this, "$this");
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.TopMost = true;
             this.ResumeLayout(false);
