@@ -317,4 +317,37 @@ static class GFuncs
     public static bool TryParseDouble(string value, out double result) {
         return double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out result);
     }
+
+    //-------------------------------------------------------------------
+    //CSV fields
+    //-------------------------------------------------------------------
+    public static string CsvField(string value) {
+        // A field with a comma or a double quote is written in double quotes, its quotes doubled,
+        // so that it reads back as one field.
+        if (value == null || value.IndexOfAny(new char[] { ',', '"' }) < 0) return value;
+        return "\"" + value.Replace("\"", "\"\"") + "\"";
+    }
+    public static string[] CsvSplit(string line) {
+        // Splits on the commas outside double quotes. The quotes are dropped, and "" inside them
+        // is one quote.
+        var fields = new System.Collections.Generic.List<string>();
+        StringBuilder sb = new StringBuilder();
+        bool quoted = false;
+        for (int i = 0; i < line.Length; i++) {
+            char c = line[i];
+            if (c == '"' && quoted && i + 1 < line.Length && line[i + 1] == '"') {
+                sb.Append(c);
+                i++;
+            } else if (c == '"' && (quoted || sb.Length == 0)) {
+                quoted = !quoted;
+            } else if (c == ',' && !quoted) {
+                fields.Add(sb.ToString());
+                sb.Clear();
+            } else {
+                sb.Append(c);
+            }
+        }
+        fields.Add(sb.ToString());
+        return fields.ToArray();
+    }
 }

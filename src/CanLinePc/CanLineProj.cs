@@ -391,13 +391,13 @@ namespace CanLinePc {
 				using (StreamWriter sw = new StreamWriter(sFile, false, new System.Text.UTF8Encoding(true))) {
 					sw.WriteLine("[SYSTEM]");
 					sw.WriteLine("Mode," + this.Mode.ToString());
-					// Fields are joined with commas without quoting, so a comma inside a name,
-					// unit, limit or comment shifts the columns when the file is read back.
+					// Names, units, limits, comments and folders are quoted when they hold a comma,
+					// so the columns stay in place when the file is read back.
 					for (int ch = 0; ch < 3; ch++) {
 						sw.WriteLine("[" + sKey[ch] + "_SIGNAL]");
 						for (int i = 0; i < this.Signals[ch].Count; i++) {
 							string str = (i + 1).ToString() + ",";
-							str += this.Signals[ch][i].Name + ",";
+							str += GFuncs.CsvField(this.Signals[ch][i].Name) + ",";
 							str += this.Signals[ch][i].IdType.ToString() + ",";
 							str += this.Signals[ch][i].ID.ToString("X") + ",";
 							str += this.Signals[ch][i].StartBit.ToString() + ",";
@@ -408,10 +408,10 @@ namespace CanLinePc {
 							// cannot split the field.
 							str += this.Signals[ch][i].Scale.ToString(CultureInfo.InvariantCulture) + ",";
 							str += this.Signals[ch][i].Offset.ToString(CultureInfo.InvariantCulture) + ",";
-							str += this.Signals[ch][i].Unit + ",";
-							str += this.Signals[ch][i].Min + ",";
-							str += this.Signals[ch][i].Max + ",";
-							str += this.Signals[ch][i].Comment;
+							str += GFuncs.CsvField(this.Signals[ch][i].Unit) + ",";
+							str += GFuncs.CsvField(this.Signals[ch][i].Min) + ",";
+							str += GFuncs.CsvField(this.Signals[ch][i].Max) + ",";
+							str += GFuncs.CsvField(this.Signals[ch][i].Comment);
 							sw.WriteLine(str);
 						}
 					}
@@ -429,7 +429,7 @@ namespace CanLinePc {
 							// and Color; the loader finds the columns by name, not by position.
 							sw.WriteLine("No,CH,Signal Name,Color");
 							for (int j = 0; j < this.GraphInfo[ch, i].Signal.Count; j++) {
-								sw.WriteLine((j + 1).ToString() + "," + this.GraphInfo[ch, i].Signal[j].CH.ToString() + "," + this.GraphInfo[ch, i].Signal[j].Name + "," + this.GraphInfo[ch, i].Signal[j].Color.ToString());
+								sw.WriteLine((j + 1).ToString() + "," + this.GraphInfo[ch, i].Signal[j].CH.ToString() + "," + GFuncs.CsvField(this.GraphInfo[ch, i].Signal[j].Name) + "," + this.GraphInfo[ch, i].Signal[j].Color.ToString());
 							}
 						}
 					}
@@ -437,10 +437,10 @@ namespace CanLinePc {
 						sw.WriteLine("[" + sKey2[i] + "_LOG]");
 						sw.WriteLine("Log," + this.LogInfo[i].Log.ToString());
 						sw.WriteLine("LogRate," + this.LogInfo[i].LogRate.ToString());
-						sw.WriteLine("LogDir," + this.LogInfo[i].LogDir);
+						sw.WriteLine("LogDir," + GFuncs.CsvField(this.LogInfo[i].LogDir));
 						sw.WriteLine("No,CH,Signal Name");
 						for (int j = 0; j < this.LogInfo[i].Signal.Count; j++) {
-							sw.WriteLine((j + 1).ToString() + "," + this.LogInfo[i].Signal[j].CH.ToString() + "," + this.LogInfo[i].Signal[j].Name);
+							sw.WriteLine((j + 1).ToString() + "," + this.LogInfo[i].Signal[j].CH.ToString() + "," + GFuncs.CsvField(this.LogInfo[i].Signal[j].Name));
 						}
 					}
 					for (int ch = 0; ch < 2; ch++) {
@@ -481,7 +481,7 @@ namespace CanLinePc {
 					foreach (CAN_SIGNAL_VALUE item in this.CanSignalValues) {
 						string str = item.Ch.ToString() + ",";
 						str += item.BoxNo.ToString() + ",";
-						str += item.SignalName + ",";
+						str += GFuncs.CsvField(item.SignalName) + ",";
 						str += item.Value + ",";
 						str += item.Step;
 						sw.WriteLine(str);
@@ -506,7 +506,7 @@ namespace CanLinePc {
 					sw.WriteLine("[LIN_SEND_SIGNAL]");
 					foreach (LIN_SIGNAL_VALUE item in this.LinSignalValues) {
 						string str = item.BoxNo.ToString() + ",";
-						str += item.SignalName + ",";
+						str += GFuncs.CsvField(item.SignalName) + ",";
 						str += item.Value + ",";
 						str += item.Step;
 						sw.WriteLine(str);
@@ -556,7 +556,7 @@ namespace CanLinePc {
 						// A one-field line is a section header; lines with more fields are data
 						// for the current section. Lines under an unknown header are skipped
 						// because iMode becomes -1.
-						string[] data = csvLine.Split(',');
+						string[] data = GFuncs.CsvSplit(csvLine);
 						if (data.Length == 1) {
 							string sKey = data[0].Trim();
 							if (sKey == "[CAN1_SIGNAL]") {

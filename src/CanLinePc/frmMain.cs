@@ -1546,18 +1546,19 @@ namespace CanLinePc
             using (System.IO.StreamWriter sw = new System.IO.StreamWriter(sFile, false, new UTF8Encoding(true)))
             {
                 // Header row: Time[ms], then one column per logged signal, with [unit] appended
-                // when a unit is set. The data rows below walk FlstMonSignal with the same Log
-                // test, so the columns keep the same order.
+                // when a unit is set, in double quotes when it holds a comma. The data rows below
+                // walk FlstMonSignal with the same Log test, so the columns keep the same order.
                 String SaveBuf = "Time[ms]";
                 for (int i = 0; i < FlstMonSignal.Count; i++)
                 {
                     if (FlstMonSignal[i].Log == true)
                     {
-                        SaveBuf = SaveBuf + "," + FlstMonSignal[i].Sig.Name;
+                        String sHead = FlstMonSignal[i].Sig.Name;
                         if (FlstMonSignal[i].Sig.Unit != "")
                         {
-                            SaveBuf = SaveBuf + String.Format("[{0:s}]", FlstMonSignal[i].Sig.Unit);
+                            sHead = sHead + String.Format("[{0:s}]", FlstMonSignal[i].Sig.Unit);
                         }
+                        SaveBuf = SaveBuf + "," + GFuncs.CsvField(sHead);
                     }
                 }
                 sw.WriteLine(SaveBuf);

@@ -541,9 +541,8 @@ namespace CanLinePc
                     while (!reader.EndOfStream)
                     {
                         string line = reader.ReadLine();
-                        // The split is on plain commas with no quote handling. A comma inside a
-                        // name, unit or comment shifts every later field.
-                        string[] linecells = line.Split(new char[] { ',' });
+                        // A field in double quotes may hold commas, as CsvExport writes it.
+                        string[] linecells = GFuncs.CsvSplit(line);
                         // Lines with fewer fields than grid columns are skipped without notice.
                         // Extra fields beyond the column count are ignored.
                         if (dGrid[no].ColumnCount <= linecells.Length)
@@ -792,7 +791,7 @@ namespace CanLinePc
                             }
                             else
                             {
-                                strData += Convert.ToString(dGrid[no][c, r].Value, CultureInfo.InvariantCulture).Trim();
+                                strData += GFuncs.CsvField(Convert.ToString(dGrid[no][c, r].Value, CultureInfo.InvariantCulture).Trim());
                             }
                             if (c != (dGrid[no].ColumnCount - 1))
                             {

@@ -102,13 +102,13 @@ namespace CanLinePc.Tests
         {
             CanLineProj prj = new CanLineProj();
             prj.Mode = 1;
-            prj.Signals[1].Add(new CanLineProj.SIGNAL_INFO { Name = "Speed", IdType = 1, ID = 0x18FF1234, StartBit = 12, BitSize = 16, Signed = true, Endian = 1, Scale = 0.5, Offset = -10, Unit = "km/h", Min = "0", Max = "250", Comment = "front" });
+            prj.Signals[1].Add(new CanLineProj.SIGNAL_INFO { Name = "Speed, front", IdType = 1, ID = 0x18FF1234, StartBit = 12, BitSize = 16, Signed = true, Endian = 1, Scale = 0.5, Offset = -10, Unit = "km/h", Min = "0", Max = "250", Comment = "wheel, \"left\"" });
             prj.GraphInfo[1, 2].Display = true;
             prj.GraphInfo[1, 2].Y_Max = 12.5;
-            prj.GraphInfo[1, 2].Signal.Add(new CanLineProj.GRAPH_SIGNAL { CH = 2, Name = "Speed", Color = -65536 });
+            prj.GraphInfo[1, 2].Signal.Add(new CanLineProj.GRAPH_SIGNAL { CH = 2, Name = "Speed, front", Color = -65536 });
             prj.LogInfo[0].Log = true;
-            prj.LogInfo[0].LogDir = "/tmp/logs";
-            prj.LogInfo[0].Signal.Add(new CanLineProj.LOG_SIGNAL { CH = 1, Name = "Speed" });
+            prj.LogInfo[0].LogDir = "/tmp/logs, CAN";
+            prj.LogInfo[0].Signal.Add(new CanLineProj.LOG_SIGNAL { CH = 1, Name = "Speed, front" });
             prj.FilterInfo[1, 3].Enable = true;
             prj.FilterInfo[1, 3].FromID = "100";
             prj.CanSend[1, 5].ID = 0x123;
@@ -121,16 +121,19 @@ namespace CanLinePc.Tests
             Assert.True(prj.SaveToFile(file));
 
             CanLineProj back = new CanLineProj();
-            Assert.True(back.LoadFromFile(file));
+            // A load error shows a message box; it is closed, so the test fails instead of waiting.
+            bool loaded = false;
+            MainUi.WithBoxesClosed(() => loaded = back.LoadFromFile(file));
+            Assert.True(loaded);
             Assert.Equal(1, back.Mode);
             CanLineProj.SIGNAL_INFO sig = back.Signals[1][0];
-            Assert.Equal(new object[] { "Speed", 1, 0x18FF1234u, 12, 16, true, 1, 0.5, -10.0, "km/h", "0", "250", "front" },
+            Assert.Equal(new object[] { "Speed, front", 1, 0x18FF1234u, 12, 16, true, 1, 0.5, -10.0, "km/h", "0", "250", "wheel, \"left\"" },
                 new object[] { sig.Name, sig.IdType, sig.ID, sig.StartBit, sig.BitSize, sig.Signed, sig.Endian, sig.Scale, sig.Offset, sig.Unit, sig.Min, sig.Max, sig.Comment });
             Assert.True(back.GraphInfo[1, 2].Display);
             Assert.Equal(12.5, back.GraphInfo[1, 2].Y_Max);
             Assert.Equal(-65536, back.GraphInfo[1, 2].Signal[0].Color);
-            Assert.Equal("/tmp/logs", back.LogInfo[0].LogDir);
-            Assert.Equal("Speed", back.LogInfo[0].Signal[0].Name);
+            Assert.Equal("/tmp/logs, CAN", back.LogInfo[0].LogDir);
+            Assert.Equal("Speed, front", back.LogInfo[0].Signal[0].Name);
             Assert.True(back.FilterInfo[1, 3].Enable);
             Assert.Equal("100", back.FilterInfo[1, 3].FromID);
             Assert.Equal(0x123u, back.CanSend[1, 5].ID);

@@ -124,7 +124,9 @@ namespace CanLinePc.Tests
         public void MeasurementWritesSignalLogAtStop()
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ml_" + Guid.NewGuid().ToString("N"))).FullName;
-            frmMain f = MainUi.Open(MainUi.Project(dir));
+            CanLineProj prj = MainUi.Project(dir);
+            prj.Signals[0][0].Unit = "km/h, GPS";
+            frmMain f = MainUi.Open(prj);
             try
             {
                 MainUi.Click(f, "tsbStart");
@@ -138,7 +140,7 @@ namespace CanLinePc.Tests
                 MainUi.Click(f, "tsbStop");
                 Assert.True(MainUi.Pump(() => MainUi.Get<MenuStrip>(f, "menuStrip1").Enabled && Directory.GetFiles(dir, "SignalLog_*.csv").Length == 1));
                 string[] lines = File.ReadAllLines(Directory.GetFiles(dir, "SignalLog_*.csv")[0]);
-                Assert.Equal("Time[ms],Speed[km/h]", lines[0]);
+                Assert.Equal("Time[ms],\"Speed[km/h, GPS]\"", lines[0]);
                 Assert.Equal("0,2320", lines[1]);
             }
             finally

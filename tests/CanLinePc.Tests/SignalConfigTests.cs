@@ -90,7 +90,7 @@ namespace CanLinePc.Tests
         {
             CanLineProj prj = new CanLineProj();
             CanLineProj.SIGNAL_INFO s = Sig("Speed", 0x18FF0010);
-            s.IdType = 1; s.StartBit = 12; s.BitSize = 12; s.Signed = true; s.Endian = 1; s.Scale = 0.25; s.Offset = -40; s.Unit = "km/h"; s.Min = "-40"; s.Max = "200"; s.Comment = "front";
+            s.IdType = 1; s.StartBit = 12; s.BitSize = 12; s.Signed = true; s.Endian = 1; s.Scale = 0.25; s.Offset = -40; s.Unit = "km/h"; s.Min = "-40"; s.Max = "200"; s.Comment = "wheel, \"left\"";
             prj.Signals[0].Add(s);
             string file = Path.Combine(Path.GetTempPath(), "SignalConfigTests.csv");
             frmSignalConfig frm = new frmSignalConfig(ref prj) { Mode = 0 };
@@ -109,7 +109,7 @@ namespace CanLinePc.Tests
                 File.Delete(file);
             }
             CanLineProj.SIGNAL_INFO c = prj.Signals[1][0];
-            Assert.Equal(new object[] { "Speed", 1, 0x18FF0010u, 12, 12, true, 1, 0.25, -40.0, "km/h", "-40", "200", "front" },
+            Assert.Equal(new object[] { "Speed", 1, 0x18FF0010u, 12, 12, true, 1, 0.25, -40.0, "km/h", "-40", "200", "wheel, \"left\"" },
                 new object[] { c.Name, c.IdType, c.ID, c.StartBit, c.BitSize, c.Signed, c.Endian, c.Scale, c.Offset, c.Unit, c.Min, c.Max, c.Comment });
 
             // LIN mode edits only the LIN grid, whose ID is masked to 6 bits.
