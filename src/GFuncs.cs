@@ -209,6 +209,7 @@ static class GFuncs
         startInfo.Arguments = sArgs.Trim();
         
         var ret = Process.Start(startInfo);
+        ret?.Dispose();
 
     }
     public static void UInt32ToByte(uint val, byte[] buf, int start) {

@@ -521,8 +521,9 @@ namespace CanLinePc {
 					sw.WriteLine("[LIN_COM]");
 					sw.WriteLine("BaudRate," + ((int)this.LinConfig.BaudRate).ToString());
 					sw.WriteLine("PullUpp," + this.LinConfig.PullUpp.ToString());
-					// Edited and FileName are updated only after every line was written without an
-					// exception.
+					// Edited and FileName are updated only after every line was written and flushed
+					// without an exception.
+					sw.Flush();
 					this.Edited = false;
 					this.FileName = sFile;
 					return true;

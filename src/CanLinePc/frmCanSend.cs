@@ -138,7 +138,7 @@ namespace CanLinePc
                 dGrid[i].Tag = i;
                 btnStart[i].Tag = i;
                 btnStop[i].Tag = i;
-                lblStatus[1].Tag = i;
+                lblStatus[i].Tag = i;
                 rdoInterval[i].Tag = i;
                 rdoSchedule[i].Tag = i;
                 txbRepeCount[i].Tag = i;
@@ -1559,8 +1559,12 @@ namespace CanLinePc
                 r.X -= 1;
                 r.Y -= 1;
 
-                e.Graphics.FillRectangle(new SolidBrush(e.CellStyle.BackColor), r);
-                e.Graphics.DrawRectangle(new Pen(dgv.GridColor), r);
+                using (SolidBrush brush = new SolidBrush(e.CellStyle.BackColor))
+                using (Pen pen = new Pen(dgv.GridColor))
+                {
+                    e.Graphics.FillRectangle(brush, r);
+                    e.Graphics.DrawRectangle(pen, r);
+                }
                 TextRenderer.DrawText(e.Graphics, dgv[Col, stRow].Value.ToString(),
                     e.CellStyle.Font, r, e.CellStyle.ForeColor,
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);

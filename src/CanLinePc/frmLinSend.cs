@@ -1429,8 +1429,12 @@ namespace CanLinePc
                 rec.X -= 1;
                 rec.Y -= 1;
 
-                e.Graphics.FillRectangle(new SolidBrush(e.CellStyle.BackColor), rec);
-                e.Graphics.DrawRectangle(new Pen(gv.GridColor), rec);
+                using (SolidBrush brush = new SolidBrush(e.CellStyle.BackColor))
+                using (Pen pen = new Pen(gv.GridColor))
+                {
+                    e.Graphics.FillRectangle(brush, rec);
+                    e.Graphics.DrawRectangle(pen, rec);
+                }
 
                 TextRenderer.DrawText(e.Graphics, gv[c, startRow].Value.ToString(),
                                       e.CellStyle.Font, rec, e.CellStyle.ForeColor,

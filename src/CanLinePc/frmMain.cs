@@ -436,8 +436,8 @@ namespace CanLinePc
             {
                 // プロジェクトファイル読込
                 LoadProject();
-                btnClear1.PerformClick();
-                btnClear2.PerformClick();
+                btnClear_Click(btnClear1, EventArgs.Empty);
+                btnClear2_Click(btnClear2, EventArgs.Empty);
                 FPrj.Edited = false;
             }
         }
@@ -1294,6 +1294,7 @@ namespace CanLinePc
             {
                 MessageBox.Show("Run Error\r\nRead Firmware Version Error", CanLinePc.Properties.Resources.MsgError
                     , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                if (FClctr.IsAlive == true) FClctr.clClose();
                 return;
             }
             #endregion
@@ -1321,6 +1322,7 @@ namespace CanLinePc
                     {
                         MessageBox.Show("Run Error\r\nSet ID Filter Error", CanLinePc.Properties.Resources.MsgError
                             , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        if (FClctr.IsAlive == true) FClctr.clClose();
                         return;
                     }
                 }
@@ -1391,6 +1393,7 @@ namespace CanLinePc
                             {
                                 MessageBox.Show("Run Error\r\nSet ID Filter Error", CanLinePc.Properties.Resources.MsgError
                                     , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                                if (FClctr.IsAlive == true) FClctr.clClose();
                                 return;
                             }
                         }
@@ -1411,6 +1414,7 @@ namespace CanLinePc
                     {
                         MessageBox.Show("Run Error\r\nSet CAN Config Error", CanLinePc.Properties.Resources.MsgError
                             , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        if (FClctr.IsAlive == true) FClctr.clClose();
                         return;
                     }
                 }
@@ -1420,6 +1424,7 @@ namespace CanLinePc
                 {
                     MessageBox.Show("Run Error\r\nCAN Start Error", CanLinePc.Properties.Resources.MsgError
                         , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    if (FClctr.IsAlive == true) FClctr.clClose();
                     return;
                 }
                 #endregion
@@ -1435,6 +1440,7 @@ namespace CanLinePc
                 {
                     MessageBox.Show("Run Error\r\nSet LIN Config Error", CanLinePc.Properties.Resources.MsgError
                         , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    if (FClctr.IsAlive == true) FClctr.clClose();
                     return;
                 }
 
@@ -1443,15 +1449,16 @@ namespace CanLinePc
                 {
                     MessageBox.Show("Run Error\r\nLIN Start Error", CanLinePc.Properties.Resources.MsgError
                         , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    if (FClctr.IsAlive == true) FClctr.clClose();
                     return;
                 }
                 #endregion
             }
 
-            btnClear1.PerformClick();
-            btnResume1.PerformClick();
-            btnClear2.PerformClick();
-            btnResume2.PerformClick();
+            btnClear_Click(btnClear1, EventArgs.Empty);
+            btnResume_Click(btnResume1, EventArgs.Empty);
+            btnClear2_Click(btnClear2, EventArgs.Empty);
+            btnResume2_Click(btnResume2, EventArgs.Empty);
             // Values are reset so that a signal whose message never arrives reads 0.0 instead of
             // the previous run's value. No lock is needed because the thread has not started yet.
             for (int i = 0; i < FlstMonSignal.Count; i++)
@@ -1719,8 +1726,8 @@ namespace CanLinePc
             FPrj.Mode = 0;
             LoadProject();
 
-            btnClear1.PerformClick();
-            btnClear2.PerformClick();
+            btnClear_Click(btnClear1, EventArgs.Empty);
+            btnClear2_Click(btnClear2, EventArgs.Empty);
 
             FPrj.Edited = true;
         }
@@ -1730,8 +1737,8 @@ namespace CanLinePc
             FPrj.Mode = 1;
             LoadProject();
 
-            btnClear1.PerformClick();
-            btnClear2.PerformClick();
+            btnClear_Click(btnClear1, EventArgs.Empty);
+            btnClear2_Click(btnClear2, EventArgs.Empty);
 
             FPrj.Edited = true;
         }

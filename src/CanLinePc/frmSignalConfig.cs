@@ -1256,6 +1256,7 @@ namespace CanLinePc
                 dGrid[g][COLS.MAX, r].Value = frm.Max;
                 dGrid[g][COLS.COMMENT, r].Value = frm.Comment;
             }
+            frm.Dispose();
         }
 
         /// <summary>
