@@ -391,8 +391,8 @@ namespace CanLinePc {
 				using (StreamWriter sw = new StreamWriter(sFile, false, new System.Text.UTF8Encoding(true))) {
 					sw.WriteLine("[SYSTEM]");
 					sw.WriteLine("Mode," + this.Mode.ToString());
-					// Names, units, limits, comments and folders are quoted when they hold a comma,
-					// so the columns stay in place when the file is read back.
+					// Names, units, limits, comments and folders are quoted when they hold a comma
+					// or a quote, so the columns stay in place when the file is read back.
 					for (int ch = 0; ch < 3; ch++) {
 						sw.WriteLine("[" + sKey[ch] + "_SIGNAL]");
 						for (int i = 0; i < this.Signals[ch].Count; i++) {
