@@ -992,9 +992,9 @@ namespace CanLinePc
             {
                 if(FbLoadEnd)
                 {
-                    // nBitScale is the number of bits left from the start bit to the end of a
+                    // nMaxBitSize is the number of bits left from the start bit to the end of a
                     // 64-bit frame. A larger bit size is cut down to it.
-                    int nBitScale, nStartBit, nBitSize;
+                    int nMaxBitSize, nStartBit, nBitSize;
                     if (int.TryParse(GFuncs.GridValue(ref dGrid, COLS.START_BIT, e.RowIndex), out nStartBit) &&
                         int.TryParse(GFuncs.GridValue(ref dGrid, COLS.BIT_SIZE, e.RowIndex), out nBitSize))
                     {
@@ -1004,21 +1004,21 @@ namespace CanLinePc
                             {//Little
                                 // Little endian counts upward from the start bit. For example
                                 // start 60 leaves 4 bits, so a size of 8 becomes 4.
-                                nBitScale = 64 - nStartBit;
+                                nMaxBitSize = 64 - nStartBit;
                             }
                             else 
                             {//Big
                                 // Big endian start bit 12 lies in byte 1 at bit 4: 64 - 8 - (7 -
                                 // 4) = 53 bits left. Start 7 leaves 64, and start 0 leaves 57.
-                                nBitScale = 64 - (nStartBit / 8 * 8) - (7 - (nStartBit % 8));//Byte단위 -> 64bit채널순 ; Big Endian
+                                nMaxBitSize = 64 - (nStartBit / 8 * 8) - (7 - (nStartBit % 8));//Byte단위 -> 64bit채널순 ; Big Endian
                             }
 
-                            if (nBitScale < nBitSize)
+                            if (nMaxBitSize < nBitSize)
                             {
                                 // Writing the size raises this handler again. On that pass the
-                                // size equals nBitScale, so nothing more changes. The cell now
+                                // size equals nMaxBitSize, so nothing more changes. The cell now
                                 // holds an int instead of text.
-                                dGrid[COLS.BIT_SIZE, e.RowIndex].Value = nBitScale;
+                                dGrid[COLS.BIT_SIZE, e.RowIndex].Value = nMaxBitSize;
                             }
                         }
                     }
@@ -1050,7 +1050,7 @@ namespace CanLinePc
             {
                 if (FbLoadEnd)
                 {
-                    int nBitScale, nStartBit, nBitSize;
+                    int nMaxBitSize, nStartBit, nBitSize;
                     if (int.TryParse(GFuncs.GridValue(ref dGrid, COLS.START_BIT, e.RowIndex), out nStartBit) &&
                         int.TryParse(GFuncs.GridValue(ref dGrid, COLS.BIT_SIZE, e.RowIndex), out nBitSize))
                     {
@@ -1058,16 +1058,16 @@ namespace CanLinePc
                         {
                             if (GFuncs.GridValue(ref dGrid, COLS.ENDIAN, e.RowIndex) == EndianItems[1])
                             {//Little
-                                nBitScale = 64 - nStartBit;
+                                nMaxBitSize = 64 - nStartBit;
                             }
                             else
                             {//Big
-                                nBitScale = 64 - (nStartBit / 8 * 8) - (7 - (nStartBit % 8));//Byte단위 -> 64bit채널순 ; Big Endian
+                                nMaxBitSize = 64 - (nStartBit / 8 * 8) - (7 - (nStartBit % 8));//Byte단위 -> 64bit채널순 ; Big Endian
                             }
 
-                            if (nBitScale < nBitSize)
+                            if (nMaxBitSize < nBitSize)
                             {
-                                dGrid[COLS.BIT_SIZE, e.RowIndex].Value = nBitScale;
+                                dGrid[COLS.BIT_SIZE, e.RowIndex].Value = nMaxBitSize;
                             }
                         }
                     }
