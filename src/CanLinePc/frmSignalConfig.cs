@@ -576,7 +576,7 @@ namespace CanLinePc
                                     }
                                     else
                                     {
-                                        dGrid[no][c, r].Value = (false);
+                                        dGrid[no][c, r].Value = false;
                                     }
                                 }
                                 else if (COLS.ID == c)
@@ -627,9 +627,9 @@ namespace CanLinePc
                                     }
                                     else
                                     {
-                                        if (COLS.SCALE == c) dGrid[no][c, r].Value = ("1");
-                                        else if (COLS.OFFSET == c) dGrid[no][c, r].Value = ("0");
-                                        else if ((COLS.MIN == c) || (COLS.MAX == c)) dGrid[no][c, r].Value = ("");
+                                        if (COLS.SCALE == c) dGrid[no][c, r].Value = "1";
+                                        else if (COLS.OFFSET == c) dGrid[no][c, r].Value = "0";
+                                        else if ((COLS.MIN == c) || (COLS.MAX == c)) dGrid[no][c, r].Value = "";
                                     }
                                 }
                                 else
