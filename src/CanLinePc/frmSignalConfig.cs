@@ -1122,7 +1122,7 @@ namespace CanLinePc
                 {
                     dGrid[g].Rows[Idx].Cells[i].Value = sTmp[i];
                 }
-                dGrid[g].CurrentCell = dGrid[g][0, Idx - 1];
+                dGrid[g].CurrentCell = dGrid[g][COLS.NUMBER, Idx - 1];
 
                 dGrid1_Click(dGrid[g], e);
             }
@@ -1162,7 +1162,7 @@ namespace CanLinePc
                 {
                     dGrid[g].Rows[Idx].Cells[i].Value = sTmp[i];
                 }
-                dGrid[g].CurrentCell = dGrid[g][0, Idx + 1];
+                dGrid[g].CurrentCell = dGrid[g][COLS.NUMBER, Idx + 1];
 
                 dGrid1_Click(dGrid[g], e);
             }
