@@ -532,9 +532,9 @@ namespace CanLinePc
                 {
                     // The first line is the header and is not used as data. An empty file gives
                     // null here; the exception that follows ends in the read-error message.
-                    string header_reader = reader.ReadLine();
+                    string header = reader.ReadLine();
                     #region [- Import The Header -]
-                    string[] cells = header_reader.Split(new char[] { ',' });
+                    string[] cells = header.Split(new char[] { ',' });
                     #endregion
 
                     #region [- Import & Write Data Grid View -]
