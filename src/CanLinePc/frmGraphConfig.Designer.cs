@@ -919,14 +919,14 @@ namespace CanLinePc
             resources.ApplyResources(this.btnFindUpp1, "btnFindUpp1");
             this.btnFindUpp1.Name = "btnFindUpp1";
             this.btnFindUpp1.UseVisualStyleBackColor = true;
-            this.btnFindUpp1.Click += new System.EventHandler(this.btnFindPrev3_Click);
+            this.btnFindUpp1.Click += new System.EventHandler(this.btnFindUpp1_Click);
             // 
             // btnFindDown1
             // 
             resources.ApplyResources(this.btnFindDown1, "btnFindDown1");
             this.btnFindDown1.Name = "btnFindDown1";
             this.btnFindDown1.UseVisualStyleBackColor = true;
-            this.btnFindDown1.Click += new System.EventHandler(this.btnSerch1_Click);
+            this.btnFindDown1.Click += new System.EventHandler(this.btnFindDown1_Click);
             // 
             // txbSerch1
             // 
@@ -1002,14 +1002,14 @@ namespace CanLinePc
             resources.ApplyResources(this.btnFindUpp2, "btnFindUpp2");
             this.btnFindUpp2.Name = "btnFindUpp2";
             this.btnFindUpp2.UseVisualStyleBackColor = true;
-            this.btnFindUpp2.Click += new System.EventHandler(this.btnFindPrev3_Click);
+            this.btnFindUpp2.Click += new System.EventHandler(this.btnFindUpp1_Click);
             // 
             // btnFindDown2
             // 
             resources.ApplyResources(this.btnFindDown2, "btnFindDown2");
             this.btnFindDown2.Name = "btnFindDown2";
             this.btnFindDown2.UseVisualStyleBackColor = true;
-            this.btnFindDown2.Click += new System.EventHandler(this.btnSerch1_Click);
+            this.btnFindDown2.Click += new System.EventHandler(this.btnFindDown1_Click);
             // 
             // txbSerch2
             // 
@@ -1085,14 +1085,14 @@ namespace CanLinePc
             resources.ApplyResources(this.btnFindUpp3, "btnFindUpp3");
             this.btnFindUpp3.Name = "btnFindUpp3";
             this.btnFindUpp3.UseVisualStyleBackColor = true;
-            this.btnFindUpp3.Click += new System.EventHandler(this.btnFindPrev3_Click);
+            this.btnFindUpp3.Click += new System.EventHandler(this.btnFindUpp1_Click);
             // 
             // btnFindDown3
             // 
             resources.ApplyResources(this.btnFindDown3, "btnFindDown3");
             this.btnFindDown3.Name = "btnFindDown3";
             this.btnFindDown3.UseVisualStyleBackColor = true;
-            this.btnFindDown3.Click += new System.EventHandler(this.btnSerch1_Click);
+            this.btnFindDown3.Click += new System.EventHandler(this.btnFindDown1_Click);
             // 
             // txbSerch3
             // 

@@ -543,7 +543,7 @@ namespace CanLinePc
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnSerch1_Click(object sender, EventArgs e)
+        private void btnFindDown1_Click(object sender, EventArgs e)
         {
             Button tgt = (Button)sender;
             int iTgt = int.Parse(tgt.Tag.ToString());
@@ -576,7 +576,7 @@ namespace CanLinePc
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnFindPrev3_Click(object sender, EventArgs e)
+        private void btnFindUpp1_Click(object sender, EventArgs e)
         {
             Button tgt = (Button)sender;
             int iTgt = int.Parse(tgt.Tag.ToString());
