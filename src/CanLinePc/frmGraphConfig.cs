@@ -558,8 +558,8 @@ namespace CanLinePc
                 int iPos = this.dGrid_S[iTgt].CurrentCell.RowIndex + 1;
                 for (int iLoop = iPos; iLoop < this.dGrid_S[iTgt].Rows.Count; ++iLoop)
                 {
-                    string sCh = GFuncs.GridValue(ref this.dGrid_S[iTgt], COLS3.NAME, iLoop).ToUpper();
-                    if (sCh.Contains(sSerch))
+                    string sName = GFuncs.GridValue(ref this.dGrid_S[iTgt], COLS3.NAME, iLoop).ToUpper();
+                    if (sName.Contains(sSerch))
                     {
                         this.dGrid_S[iTgt].CurrentCell = this.dGrid_S[iTgt][COLS3.NAME, iLoop];
                         return;
@@ -591,8 +591,8 @@ namespace CanLinePc
                 // The backward search stops at row 0 and does not wrap around.
                 for (int iLoop = iPos; 0 <= iLoop; --iLoop)
                 {
-                    string sCh = GFuncs.GridValue(ref this.dGrid_S[iTgt], COLS3.NAME, iLoop).ToUpper();
-                    if (sCh.Contains(sSerch))
+                    string sName = GFuncs.GridValue(ref this.dGrid_S[iTgt], COLS3.NAME, iLoop).ToUpper();
+                    if (sName.Contains(sSerch))
                     {
                         this.dGrid_S[iTgt].CurrentCell = this.dGrid_S[iTgt][COLS3.NAME, iLoop];
                         return;
