@@ -229,7 +229,7 @@ namespace CanLinePc
 
                 // This branch runs only for graph tabs. Their Tags "0".."2" index dGrid_G, while
                 // the log tab has no Tag.
-                int iTgt2 = int.Parse(this.tabControl_LG.SelectedTab.Tag.ToString());
+                int iGraph = int.Parse(this.tabControl_LG.SelectedTab.Tag.ToString());
 
                 foreach (DataGridViewRow dr in this.dGrid_S[iTgt].SelectedRows)
                 {
@@ -239,17 +239,17 @@ namespace CanLinePc
                 foreach (int iLoop in lstPos)
                 {
                     string sName = GFuncs.GridValue(ref this.dGrid_S[iTgt], COLS3.NAME, iLoop);
-                    if (-1 == this.SerchName(ref this.dGrid_G[iTgt2], sName, this.ChName[iTgt]))
+                    if (-1 == this.SerchName(ref this.dGrid_G[iGraph], sName, this.ChName[iTgt]))
                     {
-                        int iRow = this.dGrid_G[iTgt2].Rows.Add();
+                        int iRow = this.dGrid_G[iGraph].Rows.Add();
                         //NUMBER
-                        this.dGrid_G[iTgt2][0, iRow].Value = (iRow + 1).ToString();
+                        this.dGrid_G[iGraph][0, iRow].Value = (iRow + 1).ToString();
                         //CH
-                        this.dGrid_G[iTgt2][1, iRow].Value = this.ChName[iTgt];
+                        this.dGrid_G[iGraph][1, iRow].Value = this.ChName[iTgt];
                         //NAME
-                        this.dGrid_G[iTgt2][2, iRow].Value = sName;
+                        this.dGrid_G[iGraph][2, iRow].Value = sName;
                         //COLOR
-                        this.dGrid_G[iTgt2][3, iRow].Style.BackColor = Color.FromArgb(this.rnd.Next(256), this.rnd.Next(256), this.rnd.Next(256));
+                        this.dGrid_G[iGraph][3, iRow].Style.BackColor = Color.FromArgb(this.rnd.Next(256), this.rnd.Next(256), this.rnd.Next(256));
                     }
                     else
                     {
