@@ -209,11 +209,11 @@ namespace CanLinePc
                         // NUMBER is the 1-based row position.
                         int iRow = this.dGrid_L.Rows.Add();
                         //NUMBER
-                        this.dGrid_L[0, iRow].Value = (iRow + 1).ToString();
+                        this.dGrid_L[COLS2.NUMBER, iRow].Value = (iRow + 1).ToString();
                         //CH
-                        this.dGrid_L[1, iRow].Value = this.ChName[iTgt];
+                        this.dGrid_L[COLS2.CH, iRow].Value = this.ChName[iTgt];
                         //NAME
-                        this.dGrid_L[2, iRow].Value = sName;
+                        this.dGrid_L[COLS2.NAME, iRow].Value = sName;
                     }
                     else
                     {
@@ -243,13 +243,13 @@ namespace CanLinePc
                     {
                         int iRow = this.dGrid_G[iGraph].Rows.Add();
                         //NUMBER
-                        this.dGrid_G[iGraph][0, iRow].Value = (iRow + 1).ToString();
+                        this.dGrid_G[iGraph][COLS1.NUMBER, iRow].Value = (iRow + 1).ToString();
                         //CH
-                        this.dGrid_G[iGraph][1, iRow].Value = this.ChName[iTgt];
+                        this.dGrid_G[iGraph][COLS1.CH, iRow].Value = this.ChName[iTgt];
                         //NAME
-                        this.dGrid_G[iGraph][2, iRow].Value = sName;
+                        this.dGrid_G[iGraph][COLS1.NAME, iRow].Value = sName;
                         //COLOR
-                        this.dGrid_G[iGraph][3, iRow].Style.BackColor = Color.FromArgb(this.rnd.Next(256), this.rnd.Next(256), this.rnd.Next(256));
+                        this.dGrid_G[iGraph][COLS1.COLOR, iRow].Style.BackColor = Color.FromArgb(this.rnd.Next(256), this.rnd.Next(256), this.rnd.Next(256));
                     }
                     else
                     {
@@ -325,7 +325,7 @@ namespace CanLinePc
             // position.
             for (int iLoop = 0; iLoop < this.dGrid_G[iTgt].Rows.Count; ++iLoop)
             {
-                this.dGrid_G[iTgt][0, iLoop].Value = (iLoop + 1).ToString();
+                this.dGrid_G[iTgt][COLS1.NUMBER, iLoop].Value = (iLoop + 1).ToString();
             }
         }
 
@@ -354,7 +354,7 @@ namespace CanLinePc
             }
             for (int iLoop = 0; iLoop < this.dGrid_L.Rows.Count; ++iLoop)
             {
-                this.dGrid_L[0, iLoop].Value = (iLoop + 1).ToString();
+                this.dGrid_L[COLS2.NUMBER, iLoop].Value = (iLoop + 1).ToString();
             }
         }
         #endregion
@@ -403,7 +403,7 @@ namespace CanLinePc
                     this.dGrid_G[iTgt].Rows[iRow].Cells[iLoop].Style.BackColor = colTmp[iLoop];
                 }
                 //
-                this.dGrid_G[iTgt].CurrentCell = this.dGrid_G[iTgt][0, iRow - 1];
+                this.dGrid_G[iTgt].CurrentCell = this.dGrid_G[iTgt][COLS1.NUMBER, iRow - 1];
             }
             finally
             {
@@ -442,7 +442,7 @@ namespace CanLinePc
                     this.dGrid_L.Rows[iRow].Cells[iLoop].Value = strTmp[iLoop];
                 }
                 //
-                this.dGrid_L.CurrentCell = this.dGrid_L[0, iRow - 1];
+                this.dGrid_L.CurrentCell = this.dGrid_L[COLS2.NUMBER, iRow - 1];
             }
             finally
             {
@@ -489,7 +489,7 @@ namespace CanLinePc
                     this.dGrid_G[iTgt].Rows[iRow].Cells[iLoop].Style.BackColor = colTmp[iLoop];
                 }
                 //
-                this.dGrid_G[iTgt].CurrentCell = this.dGrid_G[iTgt][0, iRow + 1];
+                this.dGrid_G[iTgt].CurrentCell = this.dGrid_G[iTgt][COLS1.NUMBER, iRow + 1];
             }
             finally
             {
@@ -527,7 +527,7 @@ namespace CanLinePc
                     this.dGrid_L.Rows[iRow].Cells[iLoop].Value = strTmp[iLoop];
                 }
                 //
-                this.dGrid_L.CurrentCell = this.dGrid_L[0, iRow + 1];
+                this.dGrid_L.CurrentCell = this.dGrid_L[COLS2.NUMBER, iRow + 1];
             }
             finally
             {
