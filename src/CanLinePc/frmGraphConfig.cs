@@ -977,11 +977,11 @@ namespace CanLinePc
         /// <summary>
         /// Returns -1 when the text is not a channel name.
         /// </summary>
-        private int GetChNameIdx(string tmp)
+        private int GetChNameIdx(string sChName)
         {
             for (int iLoop = 0; iLoop < this.ChName.Length; ++iLoop)
             {
-                if (this.ChName[iLoop] == tmp) return iLoop;
+                if (this.ChName[iLoop] == sChName) return iLoop;
             }
             return -1;
         }
