@@ -866,13 +866,13 @@ namespace CanLinePc
             this.dGrid_L.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             this.dGrid_L.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
 
-            for (int iColLoop2 = 0; iColLoop2 < this.dGrid_L.ColumnCount; ++iColLoop2)
+            for (int iCol = 0; iCol < this.dGrid_L.ColumnCount; ++iCol)
             {
-                this.dGrid_L.Columns[iColLoop2].Resizable = DataGridViewTriState.True;
-                this.dGrid_L.Columns[iColLoop2].SortMode = DataGridViewColumnSortMode.NotSortable;
-                this.dGrid_L.Columns[iColLoop2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                this.dGrid_L.Columns[iCol].Resizable = DataGridViewTriState.True;
+                this.dGrid_L.Columns[iCol].SortMode = DataGridViewColumnSortMode.NotSortable;
+                this.dGrid_L.Columns[iCol].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 //ヘッダーの折り返し処理
-                this.dGrid_L.Columns[iColLoop2].HeaderCell.Style.WrapMode = DataGridViewTriState.True;
+                this.dGrid_L.Columns[iCol].HeaderCell.Style.WrapMode = DataGridViewTriState.True;
             }
             //#
             this.dGrid_L.Columns[COLS2.NUMBER].ReadOnly = true;
