@@ -1117,7 +1117,6 @@ namespace CanLinePc
 
         private void txbLogRate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            TextBox tgt = (TextBox)sender;
             // KeyPress sees only typed characters, so the Validating handlers re-check the whole
             // text on leaving the box.
             if (!GFuncs.IsKeyCharUInt(e)) e.Handled = true;
@@ -1125,13 +1124,11 @@ namespace CanLinePc
 
         private void txbY_Min1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            TextBox tgt = (TextBox)sender;
             if (!GFuncs.IsKeyCharFloat(e)) e.Handled = true;
         }
 
         private void txbY_Tick1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            TextBox tgt = (TextBox)sender;
             if (!GFuncs.IsKeyCharUFloat(e)) e.Handled = true;
         }
 
