@@ -532,10 +532,10 @@ namespace CanLinePc
             if (e.Control is DataGridViewTextBoxEditingControl)
             {
                 // Columns 4 to 11 are D0 to D7 and column 2 is ID. They all take hex input.
-                if (4 <= dgv.CurrentCell.ColumnIndex
-                    && dgv.CurrentCell.ColumnIndex <= 11
+                if (COLS.D0 <= dgv.CurrentCell.ColumnIndex
+                    && dgv.CurrentCell.ColumnIndex <= COLS.D7
                     || dgv.CurrentCell.ColumnIndex == 
-                    2)
+                    COLS.ID)
                 {
                     // DataGridView reuses its editing control between edits. The handler is
                     // detached again in dGrid_CellEndEdit so the control does not collect one
@@ -1075,7 +1075,7 @@ namespace CanLinePc
                 {
                     // Pasted text is accepted only as hex in ID and D0 to D7, and as a decimal
                     // number in TIME. Every other column rejects it.
-                    if (c == COLS.ID || 4 <= c && c <= 11)
+                    if (c == COLS.ID || COLS.D0 <= c && c <= COLS.D7)
                     {
                         uint tmpuint;
                         return GFuncs.UInt32TryParseHex(value, out tmpuint);
