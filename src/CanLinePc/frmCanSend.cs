@@ -948,7 +948,7 @@ namespace CanLinePc
                     }
                     dGrid[ch][COLS.INTERVAL, r].Value = 
                         FPrj.CanSend[ch, r].Interval;
-                    dGrid[ch][COLS.TIME, r].Value = (UInt32)FPrj.CanSend[ch, r].Time;
+                    dGrid[ch][COLS.TIME, r].Value = FPrj.CanSend[ch, r].Time;
                     dGrid[ch][COLS.SEND, r].Value = "Send";
                 }
 
