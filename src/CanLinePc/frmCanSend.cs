@@ -783,7 +783,7 @@ namespace CanLinePc
             else
             {
                 // 送信データのセット
-                bool[] IntervalF = new bool[20];
+                bool[] enable = new bool[20];
                 for (int i = 0; i < dGrid[ch].Rows.Count; i++)
                 {
                     CAN_SEND msg = new CAN_SEND();
@@ -823,7 +823,7 @@ namespace CanLinePc
                         GFuncs.GridValue(ref dGrid[ch], COLS.D7, i), 16);
 
                     // 周期送信データのセット
-                    IntervalF[i] = bool.Parse(dGrid[ch][COLS.INTERVAL, i].Value.ToString());
+                    enable[i] = bool.Parse(dGrid[ch][COLS.INTERVAL, i].Value.ToString());
 
                     // Every row is loaded into its box before the start call, checked or not. On
                     // the first failure nothing is started and the rows stay "Send".
@@ -845,7 +845,7 @@ namespace CanLinePc
                     txbRepeCount[ch].Text, 0);
 
                 // 周期送信の開始
-                if (!FCanLine.clCanCycStart((byte)ch, IntervalF,
+                if (!FCanLine.clCanCycStart((byte)ch, enable,
                     (rdoSchedule[ch].Checked) 
                         ? (byte)1
                         : (byte)0, 
@@ -866,7 +866,7 @@ namespace CanLinePc
                     // 送信ボタンテキスト 更新
                     for (int i = 0; i < dGrid[ch].Rows.Count; i++)
                     {
-                        if (IntervalF[i])
+                        if (enable[i])
                         {
                             // Only the checked rows switch to "Update", so a click on them sends
                             // TxType 1.
