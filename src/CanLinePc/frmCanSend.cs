@@ -1306,11 +1306,11 @@ namespace CanLinePc
             // 現在値
             if (e.ColumnIndex == COLS3.VALUE)
             {
-                decimal tmpfloat;
+                decimal val;
                 decimal min;
                 decimal max;
 
-                if(GFuncs.TryParseDecimal(GFuncs.GridValue(ref dgv, Col, Row), out tmpfloat)
+                if(GFuncs.TryParseDecimal(GFuncs.GridValue(ref dgv, Col, Row), out val)
                     && GFuncs.TryParseDecimal(GFuncs.GridValue(ref dgv, COLS3.MIN, Row), out min)
                     && GFuncs.TryParseDecimal(GFuncs.GridValue(ref dgv, COLS3.MAX, Row), out max))
                 {
@@ -1318,9 +1318,9 @@ namespace CanLinePc
                     // 100, typing 150 gives 100. The message appears only for a user edit (the
                     // cell is in edit mode; Mono has already cleared IsCurrentCellDirty here);
                     // paste and the Up/Down buttons clamp silently.
-                    if (tmpfloat < min)
+                    if (val < min)
                     {
-                        tmpfloat = min;
+                        val = min;
                         // 編集中は表示しない
                         if (dgv.IsCurrentCellInEditMode)
                         {
@@ -1331,9 +1331,9 @@ namespace CanLinePc
                                     MessageBoxDefaultButton.Button1);
                         }
                     }
-                    else if (tmpfloat > max)
+                    else if (val > max)
                     {
-                        tmpfloat = max;
+                        val = max;
                         if (dgv.IsCurrentCellInEditMode)
                         {
                             MessageBox.Show(string.Format(Properties.Resources.MsgAboveMaximum, max),
@@ -1346,7 +1346,7 @@ namespace CanLinePc
                     // The clamped value is written back as a decimal, not text. Since it is
                     // already in range, the next pass through this handler leaves it unchanged
                     // (and does not write it again, since Mono would raise this event once more).
-                    if (!tmpfloat.Equals(dgv[Col, Row].Value)) dgv[Col, Row].Value = tmpfloat;
+                    if (!val.Equals(dgv[Col, Row].Value)) dgv[Col, Row].Value = val;
                 }
             }
             // Only user edits mark the form as edited. The writes made by LoadGrid3 do not.
