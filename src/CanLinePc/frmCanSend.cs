@@ -852,10 +852,10 @@ namespace CanLinePc
                     rCount))
                 {
                     // エラーメッセージ表示
-                    string strEdit = (rdoSchedule[ch].Checked)
+                    string strMsg = (rdoSchedule[ch].Checked)
                         ? Properties.Resources.MsgScheduleSendStartError
                         : Properties.Resources.MsgIntervalSendStartError;
-                    MessageBox.Show(strEdit,
+                    MessageBox.Show(strMsg,
                         Properties.Resources.MsgError,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error,
@@ -891,10 +891,10 @@ namespace CanLinePc
             if (!FCanLine.clCanCycStop((byte)ch))
             {
                 // エラーメッセージ表示
-                string strEdit = (rdoSchedule[ch].Checked)
+                string strMsg = (rdoSchedule[ch].Checked)
                     ? Properties.Resources.MsgScheduleSendStopError
                     : Properties.Resources.MsgIntervalSendStopError;
-                MessageBox.Show(strEdit,
+                MessageBox.Show(strMsg,
                     Properties.Resources.MsgError,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error,
