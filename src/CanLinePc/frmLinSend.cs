@@ -730,8 +730,8 @@ namespace CanLinePc
                     // 1.
                     if (!FCanLine.clLinSendStart(rdoSchedule.Checked ? (byte)2 : (byte)0, enable, repe))
                     {
-                        string szMean = rdoSchedule.Checked ? Properties.Resources.MsgScheduleSendStartError : Properties.Resources.MsgIntervalSendStartError;
-                        MessageBox.Show(szMean, 
+                        string szMsg = rdoSchedule.Checked ? Properties.Resources.MsgScheduleSendStartError : Properties.Resources.MsgIntervalSendStartError;
+                        MessageBox.Show(szMsg, 
                                         Properties.Resources.MsgError, 
                                         MessageBoxButtons.OK, 
                                         MessageBoxIcon.Error);
@@ -835,8 +835,8 @@ namespace CanLinePc
                 // MASTER
                 if (!FCanLine.clLinSendStop())
                 {
-                    string szMean = rdoSchedule.Checked ? Properties.Resources.MsgScheduleSendStopError : Properties.Resources.MsgIntervalSendStopError;
-                    MessageBox.Show(szMean, 
+                    string szMsg = rdoSchedule.Checked ? Properties.Resources.MsgScheduleSendStopError : Properties.Resources.MsgIntervalSendStopError;
+                    MessageBox.Show(szMsg, 
                                     Properties.Resources.MsgError, 
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Error);
