@@ -190,9 +190,9 @@ namespace CanLinePc
             Column2.Items.Add("Classic");
             Column2.Items.Add("Enhanced");
 
-            Type grid = typeof(DataGridView);
+            Type dgvType = typeof(DataGridView);
             // DoubleBuffered is not public on DataGridView, so it is set by reflection.
-            System.Reflection.PropertyInfo pi = grid.GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            System.Reflection.PropertyInfo pi = dgvType.GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             pi.SetValue(dGrid, true, null);
             dGrid.MultiSelect = true;
             dGrid.SelectionMode = DataGridViewSelectionMode.CellSelect;
@@ -228,8 +228,8 @@ namespace CanLinePc
         #region ======  DataGridView2 CONTROL ======
         private void InitDataGrid2()
         {
-            Type grid = typeof(DataGridView);
-            System.Reflection.PropertyInfo pi = grid.GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            Type dgvType = typeof(DataGridView);
+            System.Reflection.PropertyInfo pi = dgvType.GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             pi.SetValue(dGrid2, true, null);
             dGrid2.MultiSelect = true;
             dGrid2.SelectionMode = DataGridViewSelectionMode.CellSelect;
