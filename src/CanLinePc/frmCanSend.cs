@@ -1036,7 +1036,6 @@ namespace CanLinePc
 
         private void txbRepeCount1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            TextBox txb = (TextBox)sender;
             // Keys other than those GFuncs.IsKeyCharUInt accepts are swallowed.
             if (!GFuncs.IsKeyCharUInt(e)) e.Handled = true;
         }
