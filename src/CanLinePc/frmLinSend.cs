@@ -496,7 +496,6 @@ namespace CanLinePc
 
         private void dGrid1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            var gv = (DataGridView)sender;
             int c = e.ColumnIndex;
             int r = e.RowIndex;
 
@@ -958,7 +957,6 @@ namespace CanLinePc
 
         private void txbRepeCount_KeyPress(object sender, KeyPressEventArgs e)
         {
-            TextBox tb = (TextBox)sender;
             if (!GFuncs.IsKeyCharUInt(e)) e.Handled = true;
         }
 
