@@ -12,10 +12,10 @@ namespace CanLinePc
         /// </summary>
         private CanLineProj FPrj;
 
-        private CheckBox[] FchkTerm = new CheckBox[2];
-        private ComboBox[] FcmbMode = new ComboBox[2];
-        private ComboBox[] FcmbBaudRate = new ComboBox[2];
-        private ComboBox[] FcmbSampPoint = new ComboBox[2];
+        private CheckBox[] FchkTerm = new CheckBox[CanLineCtrl.CAN_CHANNEL];
+        private ComboBox[] FcmbMode = new ComboBox[CanLineCtrl.CAN_CHANNEL];
+        private ComboBox[] FcmbBaudRate = new ComboBox[CanLineCtrl.CAN_CHANNEL];
+        private ComboBox[] FcmbSampPoint = new ComboBox[CanLineCtrl.CAN_CHANNEL];
 
         #endregion
 
@@ -52,7 +52,7 @@ namespace CanLinePc
             if (this.Mode != 0) this.ClientSize = new System.Drawing.Size(224, 146);
             // The combo indexes follow the enum values, except the bus mode whose list is
             // Normal (index 0), Silent (index 1).
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < CanLineCtrl.CAN_CHANNEL; i++)
             {
                 this.FchkTerm[i].Checked = this.FPrj.CanConfig[i].Terminator;
                 this.FcmbMode[i].SelectedIndex = (this.FPrj.CanConfig[i].Mode == CAN_MODE.SILENT ? 1 : 0);
@@ -65,7 +65,7 @@ namespace CanLinePc
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < CanLineCtrl.CAN_CHANNEL; i++)
             {
                 this.FPrj.CanConfig[i].Terminator = this.FchkTerm[i].Checked;
                 this.FPrj.CanConfig[i].Mode = (this.FcmbMode[i].SelectedIndex == 1 ? CAN_MODE.SILENT : CAN_MODE.NORMAL);
