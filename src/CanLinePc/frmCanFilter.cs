@@ -15,7 +15,7 @@ namespace CanLinePc
         /// <summary>
         /// Grid of CAN1 (index 0) and CAN2 (index 1).
         /// </summary>
-        private DataGridView[] FdGrid = new DataGridView[2];
+        private DataGridView[] FdGrid = new DataGridView[CanLineCtrl.CAN_CHANNEL];
 
         #endregion
 
@@ -27,7 +27,7 @@ namespace CanLinePc
             this.FPrj = prj;
             this.FdGrid[0] = this.dGrid1;
             this.FdGrid[1] = this.dGrid2;
-            for (int ch = 0; ch < 2; ch++)
+            for (int ch = 0; ch < CanLineCtrl.CAN_CHANNEL; ch++)
             {
                 for (int i = 0; i < CanLineProj.FILTER_NUM; i++)
                 {
@@ -71,7 +71,7 @@ namespace CanLinePc
             this.dGrid2.EndEdit();
             // Every enabled row is checked first; the first failing row is selected and the
             // dialog stays open, so nothing is written.
-            for (int ch = 0; ch < 2; ch++)
+            for (int ch = 0; ch < CanLineCtrl.CAN_CHANNEL; ch++)
             {
                 for (int i = 0; i < CanLineProj.FILTER_NUM; i++)
                 {
@@ -87,7 +87,7 @@ namespace CanLinePc
                     }
                 }
             }
-            for (int ch = 0; ch < 2; ch++)
+            for (int ch = 0; ch < CanLineCtrl.CAN_CHANNEL; ch++)
             {
                 for (int i = 0; i < CanLineProj.FILTER_NUM; i++)
                 {
