@@ -203,7 +203,7 @@ namespace CanLinePc {
 		///		0:CAN
 		///		1:LIN
 		/// </summary>
-		public GRAPH_INFO[,] GraphInfo = new GRAPH_INFO[2, 3];
+		public GRAPH_INFO[,] GraphInfo = new GRAPH_INFO[2, MAX_GRAPH_NUM];
 
 		/// <summary>
 		/// CAN/LINログ記録情報
@@ -287,7 +287,7 @@ namespace CanLinePc {
 			for (int i = 0; i < 2; i++) this.CanConfig[i] = new CAN_CONFIG();
 			for (int i = 0; i < 3; i++) this.Signals[i] = new List<SIGNAL_INFO>();
 			for (int ch = 0; ch < 2; ch++) {
-				for (int i = 0; i < 3; i++) this.GraphInfo[ch, i] = new GRAPH_INFO();
+				for (int i = 0; i < MAX_GRAPH_NUM; i++) this.GraphInfo[ch, i] = new GRAPH_INFO();
 			}
 			for (int i = 0; i < 2; i++) this.LogInfo[i] = new LOG_INFO();
 			for (int ch = 0; ch < 2; ch++) {
@@ -320,7 +320,7 @@ namespace CanLinePc {
 			this.LinConfig.PullUpp = false;
 			for (int i = 0; i < 3; i++) this.Signals[i].Clear();
 			for (int ch = 0; ch < 2; ch++) {
-				for (int i = 0; i < 3; i++) {
+				for (int i = 0; i < MAX_GRAPH_NUM; i++) {
 					this.GraphInfo[ch, i].Display = false;
 					this.GraphInfo[ch, i].X_Rate = 100;
 					this.GraphInfo[ch, i].X_Tick = 10;
@@ -375,7 +375,7 @@ namespace CanLinePc {
 
 		public int GetGraphTotal(int mode) {
 			int num = 0;
-			for (int i = 0; i < 3; i++) {
+			for (int i = 0; i < MAX_GRAPH_NUM; i++) {
 				if (this.GraphInfo[mode, i].Display) num++;
 			}
 			return num;
@@ -416,7 +416,7 @@ namespace CanLinePc {
 						}
 					}
 					for (int ch = 0; ch < 2; ch++) {
-						for (int i = 0; i < 3; i++) {
+						for (int i = 0; i < MAX_GRAPH_NUM; i++) {
 							sw.WriteLine(string.Format("[{0}_GRAPH{1}]", sKey2[ch], i + 1));
 							sw.WriteLine("Display," + this.GraphInfo[ch, i].Display.ToString());
 							sw.WriteLine("X_Rate," + this.GraphInfo[ch, i].X_Rate.ToString());
@@ -573,14 +573,14 @@ namespace CanLinePc {
 								iGraphCh = 2;
 							}
 							else if (sKey.Contains("[CAN_GRAPH") && int.TryParse(sKey.Substring(10, 1), out iGraphNo)) {
-								if (1 <= iGraphNo && iGraphNo <= 3) {
+								if (1 <= iGraphNo && iGraphNo <= MAX_GRAPH_NUM) {
 									iMode = 1;
 									iGraphCh = 0;
 									iGraphNo--;
 								}
 							}
 							else if (sKey.Contains("[LIN_GRAPH") && int.TryParse(sKey.Substring(10, 1), out iGraphNo)) {
-								if (1 <= iGraphNo && iGraphNo <= 3) {
+								if (1 <= iGraphNo && iGraphNo <= MAX_GRAPH_NUM) {
 									iMode = 1;
 									iGraphCh = 1;
 									iGraphNo--;
