@@ -121,5 +121,5 @@ public class SystemSetting
     //-------------------------------------------
     // Language Option
     //-------------------------------------------
-    public int Language { get; set; } = 0;
+    public int Language { get; set; } = LANG_AUTO;
 }

@@ -26,11 +26,11 @@ namespace CanLinePc
             {
                 // Language 1 forces Japanese and 2 forces English; any other stored value follows
                 // the installed OS language.
-                case 1:
+                case SystemSetting.LANG_JAPANESE:
                     // 日本語
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo("ja");
                     break;
-                case 2:
+                case SystemSetting.LANG_ENGLISH:
                     // 英語
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo("en");
                     break;
