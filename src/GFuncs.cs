@@ -56,18 +56,18 @@ static class GFuncs
 
     /// <summary>
     /// Every character must be a hex digit before conversion, so "0x1F", "-1", spaces and embedded
-    /// blanks all fail with def left at 0. Values above FFFFFFFF overflow inside Convert and are
+    /// blanks all fail with result left at 0. Values above FFFFFFFF overflow inside Convert and are
     /// caught as false.
     /// </summary>
-    public static bool UInt32TryParseHex(string value, out uint def) {
-        def = 0;
+    public static bool UInt32TryParseHex(string value, out uint result) {
+        result = 0;
         try {
             if (string.IsNullOrEmpty(value)) return false;
             foreach (var ch in value) {
                 if (!Uri.IsHexDigit(ch)) return false;
             }
             // Trim has no effect here, since the loop above already rejects any whitespace.
-            def = Convert.ToUInt32(value.Trim(), 16);
+            result = Convert.ToUInt32(value.Trim(), 16);
             return true;
         } catch {
             return false;
@@ -77,14 +77,14 @@ static class GFuncs
     /// Same rules as UInt32TryParseHex, but anything over FF, such as "100", overflows and returns
     /// false.
     /// </summary>
-    public static bool ByteTryParseHex(string value, out byte def) {
-        def = 0;
+    public static bool ByteTryParseHex(string value, out byte result) {
+        result = 0;
         try {
             if (string.IsNullOrEmpty(value)) return false;
             foreach (var ch in value) {
                 if (!Uri.IsHexDigit(ch)) return false;
             }
-            def = Convert.ToByte(value.Trim(), 16);
+            result = Convert.ToByte(value.Trim(), 16);
             return true;
         } catch {
             return false;
