@@ -547,7 +547,7 @@ namespace CanLinePc {
 					int iGraphCh = -1;
 					int iGraphNo = -1;
 					int iLogCh = -1;
-					int iFileLine = -1;
+					int iCanCh = -1;
 					int iFileNoCH = -1;
 					int iFileNoCO = -1;
 					int iFileNoColor = -1;
@@ -596,30 +596,30 @@ namespace CanLinePc {
 							}
 							else if (sKey == "[CAN1_FILTER]") {
 								iMode = 3;
-								iFileLine = 0;
+								iCanCh = 0;
 							}
 							else if (sKey == "[CAN2_FILTER]") {
 								iMode = 3;
-								iFileLine = 1;
+								iCanCh = 1;
 							}
 							else if (sKey == "[CAN1_SEND]") {
 								iMode = 4;
-								iFileLine = 0;
+								iCanCh = 0;
 							}
 							else if (sKey == "[CAN2_SEND]") {
 								iMode = 4;
-								iFileLine = 1;
+								iCanCh = 1;
 							}
 							else if (sKey == "[LIN_SEND]") {
 								iMode = 5;
 							}
 							else if (sKey == "[CAN1_COM]") {
 								iMode = 6;
-								iFileLine = 0;
+								iCanCh = 0;
 							}
 							else if (sKey == "[CAN2_COM]") {
 								iMode = 6;
-								iFileLine = 1;
+								iCanCh = 1;
 							}
 							else if (sKey == "[LIN_COM]") {
 								iMode = 7;
@@ -774,10 +774,10 @@ namespace CanLinePc {
 									// row.
 									if (1 <= iFileNo && iFileNo <= FILTER_NUM) {
 										iFileNo--;
-										this.FilterInfo[iFileLine, iFileNo].Enable = GFuncs.ToBoolDef(data[1].Trim(), false);
-										this.FilterInfo[iFileLine, iFileNo].IdType = GFuncs.ToIntDef(data[2].Trim(), 0);
-										this.FilterInfo[iFileLine, iFileNo].FromID = data[3].Trim();
-										this.FilterInfo[iFileLine, iFileNo].ToID = data[4].Trim();
+										this.FilterInfo[iCanCh, iFileNo].Enable = GFuncs.ToBoolDef(data[1].Trim(), false);
+										this.FilterInfo[iCanCh, iFileNo].IdType = GFuncs.ToIntDef(data[2].Trim(), 0);
+										this.FilterInfo[iCanCh, iFileNo].FromID = data[3].Trim();
+										this.FilterInfo[iCanCh, iFileNo].ToID = data[4].Trim();
 									}
 								}
 							}
@@ -788,13 +788,13 @@ namespace CanLinePc {
 									if (int.TryParse(data[0].Trim(), out iFileNo)) {
 										if (1 <= iFileNo && iFileNo <= 20) {
 											iFileNo = iFileNo - 1;
-											this.CanSend[iFileLine, iFileNo].IdType = GFuncs.ToByteDef(data[1].Trim(), 0);
-											this.CanSend[iFileLine, iFileNo].ID = GFuncs.HexStrToUInt32Def(data[2].Trim(), 0);
-											this.CanSend[iFileLine, iFileNo].Dlc = GFuncs.ToByteDef(data[3].Trim(), 8);
+											this.CanSend[iCanCh, iFileNo].IdType = GFuncs.ToByteDef(data[1].Trim(), 0);
+											this.CanSend[iCanCh, iFileNo].ID = GFuncs.HexStrToUInt32Def(data[2].Trim(), 0);
+											this.CanSend[iCanCh, iFileNo].Dlc = GFuncs.ToByteDef(data[3].Trim(), 8);
 											for (int i = 0; i < 8; i++) 
-												this.CanSend[iFileLine, iFileNo].Data[i] = GFuncs.HexStrToByteDef(data[4 + i].Trim(), 0);
-											this.CanSend[iFileLine, iFileNo].Interval = GFuncs.ToBoolDef(data[12].Trim(), false);
-											this.CanSend[iFileLine, iFileNo].Time = GFuncs.ToUInt32Def(data[13].Trim(), 1000);
+												this.CanSend[iCanCh, iFileNo].Data[i] = GFuncs.HexStrToByteDef(data[4 + i].Trim(), 0);
+											this.CanSend[iCanCh, iFileNo].Interval = GFuncs.ToBoolDef(data[12].Trim(), false);
+											this.CanSend[iCanCh, iFileNo].Time = GFuncs.ToUInt32Def(data[13].Trim(), 1000);
 										}
 									}
 								}
@@ -849,18 +849,18 @@ namespace CanLinePc {
 									string strType = data[0].Trim();
 									string strData = data[1].Trim();
 									if (strType == "Terminator") {
-										this.CanConfig[iFileLine].Terminator = Boolean.Parse(strData);
+										this.CanConfig[iCanCh].Terminator = Boolean.Parse(strData);
 									}
 									else if (strType == "Mode") {
 										// The integer is cast to the enum without a range check,
 										// so an unknown number is kept as it is.
-										this.CanConfig[iFileLine].Mode = (CAN_MODE)int.Parse(strData);
+										this.CanConfig[iCanCh].Mode = (CAN_MODE)int.Parse(strData);
 									}
 									else if (strType == "BaudRate") {
-										this.CanConfig[iFileLine].BaudRate = (CAN_RATE)int.Parse(strData);
+										this.CanConfig[iCanCh].BaudRate = (CAN_RATE)int.Parse(strData);
 									}
 									else if (strType == "SampPoint") {
-										this.CanConfig[iFileLine].SampPoint = (CAN_SP)int.Parse(strData);
+										this.CanConfig[iCanCh].SampPoint = (CAN_SP)int.Parse(strData);
 									}
 								}
 							}
