@@ -549,7 +549,7 @@ namespace CanLinePc {
 					int iLogCh = -1;
 					int iCanCh = -1;
 					int iFileNoCH = -1;
-					int iFileNoCO = -1;
+					int iFileNoName = -1;
 					int iFileNoColor = -1;
 					int iFileNo = -1;
 					while (!sr.EndOfStream) {
@@ -695,14 +695,14 @@ namespace CanLinePc {
 									// header every index stays -1 and the signals are added empty.
 									if (sKey == "No") {
 										iFileNoCH = -1;
-										iFileNoCO = -1;
+										iFileNoName = -1;
 										iFileNoColor = -1;
 										for (int i = 1; i < data.Length; i++) {
 											if (data[i].Trim() == "CH") {
 												iFileNoCH = i;
 											}
 											else if (data[i].Trim() == "Signal Name") {
-												iFileNoCO = i;
+												iFileNoName = i;
 											}
 											else if (data[i].Trim() == "Color") {
 												iFileNoColor = i;
@@ -715,7 +715,7 @@ namespace CanLinePc {
 											if (iFileNoCH == i) {
 												gs.CH = int.Parse(data[i].Trim());
 											}
-											else if (iFileNoCO == i) {
+											else if (iFileNoName == i) {
 												gs.Name = data[i].Trim();
 											}
 											else if (iFileNoColor == i) {
@@ -743,13 +743,13 @@ namespace CanLinePc {
 								else {
 									if (sKey == "No") {
 										iFileNoCH = -1;
-										iFileNoCO = -1;
+										iFileNoName = -1;
 										for (int i = 1; i < data.Length; i++) {
 											if (data[i].Trim() == "CH") {
 												iFileNoCH = i;
 											}
 											else if (data[i].Trim() == "Signal Name") {
-												iFileNoCO = i;
+												iFileNoName = i;
 											}
 										}
 									}
@@ -759,7 +759,7 @@ namespace CanLinePc {
 											if (iFileNoCH == i) {
 												ls.CH = int.Parse(data[i].Trim());
 											}
-											else if (iFileNoCO == i) {
+											else if (iFileNoName == i) {
 												ls.Name = data[i].Trim();
 											}
 										}
