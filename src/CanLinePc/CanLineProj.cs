@@ -57,13 +57,13 @@ namespace CanLinePc {
 			// the sign of the scale.
 			if (o >= 0m) { if (y < decimal.MinValue + o) return s > 0m ? decimal.MinValue : decimal.MaxValue; }
 			else { if (y > decimal.MaxValue + o) return s > 0m ? decimal.MaxValue : decimal.MinValue; }
-			decimal num = y - o;
-			// Dividing by |s| < 1 enlarges the value, so it is checked first. Example: num 1E28, s
+			decimal diff = y - o;
+			// Dividing by |s| < 1 enlarges the value, so it is checked first. Example: diff 1E28, s
 			// 0.1 would give 1E29, beyond decimal range.
-			if (asg < 1m && Math.Abs(num) > decimal.MaxValue * asg) {
-				return (num >= 0m) == (s >= 0m) ? decimal.MaxValue : decimal.MinValue;
+			if (asg < 1m && Math.Abs(diff) > decimal.MaxValue * asg) {
+				return (diff >= 0m) == (s >= 0m) ? decimal.MaxValue : decimal.MinValue;
 			}
-			return num / s;
+			return diff / s;
 		}
 
 		public class SIGNAL_INFO {
@@ -374,11 +374,11 @@ namespace CanLinePc {
 		}
 
 		public int GetGraphTotal(int mode) {
-			int num = 0;
+			int total = 0;
 			for (int i = 0; i < MAX_GRAPH_NUM; i++) {
-				if (this.GraphInfo[mode, i].Display) num++;
+				if (this.GraphInfo[mode, i].Display) total++;
 			}
-			return num;
+			return total;
 		}
 
 		public bool SaveToFile(string sFile) {
