@@ -3,13 +3,13 @@ public class CAN_FILTER
     public int ChNo;
     public int BankNo;
     public bool Enable;
-    public int FiletrType;
+    public int FilterType;
     public int IdType;
     public uint FilterID;
-    public uint FiletrMask;
+    public uint FilterMask;
 
     /// <summary>
-    /// ID1 and ID2 are kept apart from FilterID and FiletrMask.
+    /// ID1 and ID2 are kept apart from FilterID and FilterMask.
     /// </summary>
     public uint ID1;
     public uint ID2;
