@@ -629,7 +629,7 @@ namespace CanLinePc
             {
                 MdiClient MDIClient = GFuncs.GetMdiClient(this);
                 int nTop = 0;
-                int nHeight = (int)(MDIClient.ClientRectangle.Height / nDispTotal);
+                int nHeight = MDIClient.ClientRectangle.Height / nDispTotal;
                 for (int i = 0; i < 3; i++)
                 {
                     if (FPrj.GraphInfo[Mode, i].Display == true)
@@ -658,7 +658,7 @@ namespace CanLinePc
             {
                 MdiClient MDIClient = GFuncs.GetMdiClient(this);
                 int nLeft = 0;
-                int nWidth = (int)(MDIClient.ClientRectangle.Width / nDispTotal);
+                int nWidth = MDIClient.ClientRectangle.Width / nDispTotal;
                 for (int i = 0; i < 3; i++)
                 {
                     if (FPrj.GraphInfo[Mode, i].Display == true)
@@ -980,7 +980,7 @@ namespace CanLinePc
                     FClctr.clGetMessage(ref tmpMsg, FClctr.MsgCount);
                     foreach (HCL_MSG msg in tmpMsg)
                     {
-                        if (((msg.Type == 240) || (msg.Type == 241) || (msg.Type == 243))
+                        if ((msg.Type == 240) || (msg.Type == 241) || (msg.Type == 243)
                         || (msg.Type == 244))
                         {
                             // The dictionary key is the CAN ID with flag bits above its 29 bits.
@@ -990,7 +990,7 @@ namespace CanLinePc
                             // 0x18FF1234 on CAN2 becomes 0x78FF1234. The signal lookups below and
                             // in backgroundWorker2_DoWork build the same key from Sig.ID, IdType
                             // and CH, and all three must stay in step.
-                            uint key = (uint)msg.CanMsg.Id;
+                            uint key = msg.CanMsg.Id;
                             if (msg.CanMsg.ExtId == true) key = key | 0x20000000;
                             if ((msg.Type == 243) | (msg.Type == 244))
                             {
@@ -1181,7 +1181,7 @@ namespace CanLinePc
             }
             else
             {
-                dblRet = ((UInt64)iRawValue * monSig.Sig.Scale) + monSig.Sig.Offset;
+                dblRet = (iRawValue * monSig.Sig.Scale) + monSig.Sig.Offset;
             }
 
             // A bound is applied only when its Min/Max text is non-empty. LoadProject blanks any
@@ -1348,8 +1348,8 @@ namespace CanLinePc
                                 if ((GFuncs.UInt32TryParseHex(FPrj.FilterInfo[i, j].FromID, out iFromID) == true)
                                     && (GFuncs.UInt32TryParseHex(FPrj.FilterInfo[i, j].ToID, out iToID) == true))
                                 {
-                                    CANFilter.FromID = (UInt32)iFromID;
-                                    CANFilter.ToID = (UInt32)iToID;
+                                    CANFilter.FromID = iFromID;
+                                    CANFilter.ToID = iToID;
                                 }
                                 else
                                 {
@@ -1361,7 +1361,7 @@ namespace CanLinePc
                                 UInt32 iFromID;
                                 if (GFuncs.UInt32TryParseHex(FPrj.FilterInfo[i, j].FromID, out iFromID) == true)
                                 {
-                                    CANFilter.FromID = (UInt32)iFromID;
+                                    CANFilter.FromID = iFromID;
                                     // A blank To ID means up to the largest ID of the type: 0x7FF
                                     // for 11-bit standard (IdType 0), or 0x1FFFFFFF for 29-bit
                                     // extended.
@@ -1378,8 +1378,8 @@ namespace CanLinePc
                                 if (GFuncs.UInt32TryParseHex(FPrj.FilterInfo[i, j].ToID, out iToID) == true)
                                 {
                                     // A blank From ID means from 0.
-                                    CANFilter.FromID = (UInt32)0;
-                                    CANFilter.ToID = (UInt32)iToID;
+                                    CANFilter.FromID = 0;
+                                    CANFilter.ToID = iToID;
                                 }
                                 else
                                 {
@@ -1596,10 +1596,10 @@ namespace CanLinePc
                     if (j == 0)
                         FirstTime = tmpMsg.TimeStamp;
 
-                    if (((tmpMsg.Type == 240) || (tmpMsg.Type == 241) || (tmpMsg.Type == 243))
+                    if ((tmpMsg.Type == 240) || (tmpMsg.Type == 241) || (tmpMsg.Type == 243)
                     || (tmpMsg.Type == 244))
                     {
-                        uint key = (uint)tmpMsg.CanMsg.Id;
+                        uint key = tmpMsg.CanMsg.Id;
                         if (tmpMsg.CanMsg.ExtId == true) key = key | 0x20000000;
                         if ((tmpMsg.Type == 243) | (tmpMsg.Type == 244))
                         {
@@ -1634,7 +1634,7 @@ namespace CanLinePc
                     // 10, 20 and 30 ms sample points are all written now, each including that
                     // record. Unsigned subtraction keeps elapsed time correct across a timestamp
                     // wrap.
-                    while (SampTime <= ((tmpMsg.TimeStamp - FirstTime)))
+                    while (SampTime <= (tmpMsg.TimeStamp - FirstTime))
                     {
                         if (FfrmProgress.CancelReq)
                         {
@@ -2296,7 +2296,7 @@ namespace CanLinePc
                 }
                 if (msg.CanMsg.ExtId == true)
                 {
-                    sRet = sRet + ((uint)msg.CanMsg.Id).ToString("X8");
+                    sRet = sRet + msg.CanMsg.Id.ToString("X8");
                 }
                 else
                 {
