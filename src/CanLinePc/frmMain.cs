@@ -100,7 +100,7 @@ namespace CanLinePc
         private List<MON_SIGNAL> FlstMonSignal = new List<MON_SIGNAL>();
 
         // Graph
-        private frmGraph[] FfrmGraph = new frmGraph[3];
+        private frmGraph[] FfrmGraph = new frmGraph[CanLineProj.MAX_GRAPH_NUM];
         /// <summary>
         /// 0 stacks the graphs top to bottom, 1 places them side by side. The value is saved in the
         /// system settings.
@@ -110,12 +110,12 @@ namespace CanLinePc
         private int FlushCount = 0;
         private bool FlushOn = false;
 
-        private ToolStripStatusLabel[] sslCan = new ToolStripStatusLabel[2];
-        private ToolStripStatusLabel[] sslCanStatus = new ToolStripStatusLabel[2];
-        private ToolStripStatusLabel[] sslCanTerm = new ToolStripStatusLabel[2];
-        private ToolStripStatusLabel[] sslCanRate = new ToolStripStatusLabel[2];
-        private ToolStripStatusLabel[] sslCanMode = new ToolStripStatusLabel[2];
-        private ToolStripStatusLabel[] sslCanFilter = new ToolStripStatusLabel[2];
+        private ToolStripStatusLabel[] sslCan = new ToolStripStatusLabel[CanLineCtrl.CAN_CHANNEL];
+        private ToolStripStatusLabel[] sslCanStatus = new ToolStripStatusLabel[CanLineCtrl.CAN_CHANNEL];
+        private ToolStripStatusLabel[] sslCanTerm = new ToolStripStatusLabel[CanLineCtrl.CAN_CHANNEL];
+        private ToolStripStatusLabel[] sslCanRate = new ToolStripStatusLabel[CanLineCtrl.CAN_CHANNEL];
+        private ToolStripStatusLabel[] sslCanMode = new ToolStripStatusLabel[CanLineCtrl.CAN_CHANNEL];
+        private ToolStripStatusLabel[] sslCanFilter = new ToolStripStatusLabel[CanLineCtrl.CAN_CHANNEL];
 
         private CanLineProj FPrj = new CanLineProj();
         private DateTime FTestStartTime = default(DateTime);
@@ -277,7 +277,7 @@ namespace CanLinePc
         private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             /* 子ウィンドウ閉じる */
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < CanLineProj.MAX_GRAPH_NUM; i++)
             {
                 if (FfrmGraph[i] != null)
                 {
@@ -358,7 +358,7 @@ namespace CanLinePc
             {
                 tsbMode.Text = "CAN Mode";
                 mnuFilterConfig.Visible = tsbFilterConfig.Visible = true;
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < CanLineCtrl.CAN_CHANNEL; i++)
                 {
                     sslCanFilter[i].Visible = sslCan[i].Visible = sslCanStatus[i].Visible = sslCanTerm[i].Visible = sslCanRate[i].Visible
                         = sslCanMode[i].Visible = true;
@@ -369,7 +369,7 @@ namespace CanLinePc
             {
                 tsbMode.Text = "LIN Mode";
                 mnuFilterConfig.Visible = tsbFilterConfig.Visible = false;
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < CanLineCtrl.CAN_CHANNEL; i++)
                 {
                     sslCanFilter[i].Visible = sslCan[i].Visible = sslCanStatus[i].Visible = sslCanTerm[i].Visible = sslCanRate[i].Visible
                         = sslCanMode[i].Visible = false;
@@ -413,7 +413,7 @@ namespace CanLinePc
         private void mnuOpenProject_Click(object sender, EventArgs e)
         {
             OpenFileDialog ofd = new OpenFileDialog();
-            ofd.Filter = String.Format("CanLine-1 Project File(*{0})|*{0}", ".cl1prj");
+            ofd.Filter = String.Format("CanLine-1 Project File(*{0})|*{0}", CanLineProj.EXTENSION);
             if (ofd.ShowDialog() == DialogResult.OK)
             {
                 if (FPrj.Edited == true)
@@ -462,7 +462,7 @@ namespace CanLinePc
         private void mnuSaveProjectAs_Click(object sender, EventArgs e)
         {
             SaveFileDialog sfd = new SaveFileDialog();
-            sfd.Filter = String.Format("CanLine-1 Project Files|*{0}", ".cl1prj");
+            sfd.Filter = String.Format("CanLine-1 Project Files|*{0}", CanLineProj.EXTENSION);
             sfd.FileName = FPrj.FileName;
             if (sfd.ShowDialog() == DialogResult.OK)
             {
@@ -630,7 +630,7 @@ namespace CanLinePc
                 MdiClient MDIClient = GFuncs.GetMdiClient(this);
                 int nTop = 0;
                 int nHeight = MDIClient.ClientRectangle.Height / nDispTotal;
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < CanLineProj.MAX_GRAPH_NUM; i++)
                 {
                     if (FPrj.GraphInfo[Mode, i].Display == true)
                     {
@@ -659,7 +659,7 @@ namespace CanLinePc
                 MdiClient MDIClient = GFuncs.GetMdiClient(this);
                 int nLeft = 0;
                 int nWidth = MDIClient.ClientRectangle.Width / nDispTotal;
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < CanLineProj.MAX_GRAPH_NUM; i++)
                 {
                     if (FPrj.GraphInfo[Mode, i].Display == true)
                     {
@@ -720,7 +720,7 @@ namespace CanLinePc
                 tsmLin.Checked = true;
             }
 
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < CanLineCtrl.CAN_CHANNEL; i++)
             {
                 sslCanTerm[i].Text = (FPrj.CanConfig[i].Terminator == true ? "Term On" : "Term Off");
                 if (FPrj.CanConfig[i].BaudRate == CAN_RATE._125K)
@@ -759,12 +759,12 @@ namespace CanLinePc
                 sslLinRate.Text = "19200bps";
             }
 
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < CanLineCtrl.CAN_CHANNEL; i++)
             {
                 Boolean bEnable = false;
                 // The filter shows On when at least one of the 10 slots for this channel is
                 // enabled, whether or not its IDs parse.
-                for (int j = 0; j < 10; j++)
+                for (int j = 0; j < CanLineProj.FILTER_NUM; j++)
                 {
                     if (FPrj.FilterInfo[i, j].Enable == true)
                     {
@@ -781,7 +781,7 @@ namespace CanLinePc
             FlstMonSignal.Clear();
 
             // グラフ削除
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < CanLineProj.MAX_GRAPH_NUM; i++)
             {
                 if (FfrmGraph[i] != null)
                 {
@@ -796,7 +796,7 @@ namespace CanLinePc
             int nDispTotal = FPrj.GetGraphTotal(Mode);
             if (0 < nDispTotal)
             {
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < CanLineProj.MAX_GRAPH_NUM; i++)
                 {
                     if (FPrj.GraphInfo[Mode, i].Display == true)
                     {
@@ -1305,7 +1305,7 @@ namespace CanLinePc
                 // First, each channel gets a catch-all hardware filter. In ID-mask mode a mask of
                 // 0 compares no bits, so every frame passes. Banks are split at Can2StartBankNo
                 // 14, so CAN1 uses bank 0 and CAN2 uses bank 14 (i * 14).
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < CanLineCtrl.CAN_CHANNEL; i++)
                 {
                     CAN_FILTER_EX CANFilter = new CAN_FILTER_EX();
                     CANFilter.ChNo = (Byte)i;
@@ -1330,10 +1330,10 @@ namespace CanLinePc
                 // Then the project's range filters are sent. FilNo counts only entries actually
                 // sent, so numbers run 0, 1, 2 without gaps. An entry whose hex ID does not parse
                 // is skipped and takes no number.
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < CanLineCtrl.CAN_CHANNEL; i++)
                 {
                     Byte FilNo = 0;
-                    for (int j = 0; j < 10; j++)
+                    for (int j = 0; j < CanLineProj.FILTER_NUM; j++)
                     {
                         if (FPrj.FilterInfo[i, j].Enable == true)
                         {
@@ -1402,7 +1402,7 @@ namespace CanLinePc
                 #endregion
 
                 #region CAN設定
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < CanLineCtrl.CAN_CHANNEL; i++)
                 {
                     CAN_CONFIG CANConfig = new CAN_CONFIG();
                     CANConfig.ChNo = (Byte)i;
@@ -1467,7 +1467,7 @@ namespace CanLinePc
             }
             FThread = new Thread(new ThreadStart(this.Execute));
             FThread.Start();
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < CanLineProj.MAX_GRAPH_NUM; i++)
             {
                 if (FfrmGraph[i] != null) FfrmGraph[i].Start();
             }
@@ -1506,7 +1506,7 @@ namespace CanLinePc
 
             if (FClctr.IsAlive == true) FClctr.clClose();
 
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < CanLineProj.MAX_GRAPH_NUM; i++)
             {
                 if (FfrmGraph[i] != null) FfrmGraph[i].Stop();
             }
@@ -1780,7 +1780,7 @@ namespace CanLinePc
                 {
                     // Index 0 is CAN1 and index 1 is CAN2, matching the sslCan* arrays.
                     CAN_STATUS[] Can1Stat = new CAN_STATUS[2] { FClctr.Can1Status, FClctr.Can2Status };
-                    for (int i = 0; i < 2; i++)
+                    for (int i = 0; i < CanLineCtrl.CAN_CHANNEL; i++)
                     {
                         if (Can1Stat[i] == CAN_STATUS.BUSOFF)
                         {
