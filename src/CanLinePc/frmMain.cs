@@ -1779,20 +1779,20 @@ namespace CanLinePc
                 if (tsmCan.Checked == true)
                 {
                     // Index 0 is CAN1 and index 1 is CAN2, matching the sslCan* arrays.
-                    CAN_STATUS[] Can1Stat = new CAN_STATUS[2] { FClctr.Can1Status, FClctr.Can2Status };
+                    CAN_STATUS[] CanStat = new CAN_STATUS[2] { FClctr.Can1Status, FClctr.Can2Status };
                     for (int i = 0; i < CanLineCtrl.CAN_CHANNEL; i++)
                     {
-                        if (Can1Stat[i] == CAN_STATUS.BUSOFF)
+                        if (CanStat[i] == CAN_STATUS.BUSOFF)
                         {
                             sslCanStatus[i].BackColor = Color.White;
                             sslCanStatus[i].Text = "OFF Bus";
                         }
-                        else if (Can1Stat[i] == CAN_STATUS.BUSON)
+                        else if (CanStat[i] == CAN_STATUS.BUSON)
                         {
                             sslCanStatus[i].BackColor = Color.Lime;
                             sslCanStatus[i].Text = "ON Bus";
                         }
-                        else if (Can1Stat[i] == CAN_STATUS.ERR_PASIVE)
+                        else if (CanStat[i] == CAN_STATUS.ERR_PASIVE)
                         {
                             if (FlushOn == true)
                             {
@@ -1805,7 +1805,7 @@ namespace CanLinePc
                                 sslCanStatus[i].Text = "Error Passive";
                             }
                         }
-                        else if (Can1Stat[i] == CAN_STATUS.ERR_BUSOFF)
+                        else if (CanStat[i] == CAN_STATUS.ERR_BUSOFF)
                         {
                             if (FlushOn == true)
                             {
