@@ -107,8 +107,8 @@ namespace CanLinePc
         /// </summary>
         private int FGraphView = 0;
 
-        private int FlushCount = 0;
-        private bool FlushOn = false;
+        private int FlashCount = 0;
+        private bool FlashOn = false;
 
         private ToolStripStatusLabel[] sslCan = new ToolStripStatusLabel[CanLineCtrl.CAN_CHANNEL];
         private ToolStripStatusLabel[] sslCanStatus = new ToolStripStatusLabel[CanLineCtrl.CAN_CHANNEL];
@@ -1767,14 +1767,14 @@ namespace CanLinePc
                 }
 
                 // print "XX Bus"
-                FlushCount++;
-                // FlushOn toggles every 2 ticks. With the 100 ms interval, an error status blinks
+                FlashCount++;
+                // FlashOn toggles every 2 ticks. With the 100 ms interval, an error status blinks
                 // 200 ms red and 200 ms white. Only the colour changes; the text is the same in
                 // both phases.
-                if (2 <= FlushCount)
+                if (2 <= FlashCount)
                 {
-                    FlushCount = 0;
-                    FlushOn = !FlushOn;
+                    FlashCount = 0;
+                    FlashOn = !FlashOn;
                 }
                 if (tsmCan.Checked == true)
                 {
@@ -1794,7 +1794,7 @@ namespace CanLinePc
                         }
                         else if (CanStat[i] == CAN_STATUS.ERR_PASIVE)
                         {
-                            if (FlushOn == true)
+                            if (FlashOn == true)
                             {
                                 sslCanStatus[i].BackColor = Color.Red;
                                 sslCanStatus[i].Text = "Error Passive";
@@ -1807,7 +1807,7 @@ namespace CanLinePc
                         }
                         else if (CanStat[i] == CAN_STATUS.ERR_BUSOFF)
                         {
-                            if (FlushOn == true)
+                            if (FlashOn == true)
                             {
                                 sslCanStatus[i].BackColor = Color.Red;
                                 sslCanStatus[i].Text = "Error";
@@ -1834,7 +1834,7 @@ namespace CanLinePc
                     }
                     else if (FClctr.LinStatus == LIN_STATUS.TX_ERROR)
                     {
-                        if (FlushOn == true)
+                        if (FlashOn == true)
                         {
                             sslLinStatus.BackColor = Color.Red;
                             sslLinStatus.Text = "Send Error";
