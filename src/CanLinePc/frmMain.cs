@@ -539,7 +539,7 @@ namespace CanLinePc
         #endregion
 
         #region ウィンドウメニュー
-        private void tsbMsgWindow_Click(object sender, EventArgs e)
+        private void mnuMsgWindow1_Click(object sender, EventArgs e)
         {
             mnuMsgWindow1.Checked = !mnuMsgWindow1.Checked;
             MsgWindowVisible();
@@ -2781,7 +2781,7 @@ namespace CanLinePc
             this.btnClose1.Name = "btnClose1";
             this.btnClose1.TabStop = false;
             this.btnClose1.UseVisualStyleBackColor = true;
-            this.btnClose1.Click += new System.EventHandler(this.tsbMsgWindow_Click);
+            this.btnClose1.Click += new System.EventHandler(this.mnuMsgWindow1_Click);
             // 
             // pictureBox2
             // 
@@ -2984,7 +2984,7 @@ namespace CanLinePc
             // 
             resources.ApplyResources(this.mnuMsgWindow1, "mnuMsgWindow1");
             this.mnuMsgWindow1.Name = "mnuMsgWindow1";
-            this.mnuMsgWindow1.Click += new System.EventHandler(this.tsbMsgWindow_Click);
+            this.mnuMsgWindow1.Click += new System.EventHandler(this.mnuMsgWindow1_Click);
             // 
             // mnuMsgWindow2
             // 
