@@ -2423,16 +2423,16 @@ namespace CanLinePc
             string sFile = (string)e.Argument;
             Byte[] RdBuf = new byte[MSG_SIZE];
             int nMsgCount = (int)(FMemStmMsg.Length / MSG_SIZE);
-            using (System.IO.StreamWriter FpOut = new System.IO.StreamWriter(sFile, false, System.Text.Encoding.GetEncoding("Shift_JIS")))
+            using (System.IO.StreamWriter sw = new System.IO.StreamWriter(sFile, false, System.Text.Encoding.GetEncoding("Shift_JIS")))
             {
                 FMemStmMsg.Position = 0;
                 if (tsmCan.Checked == true)
                 {
-                    FpOut.WriteLine("     Time     Type     ID    DLC D0 D1 D2 D3 D4 D5 D6 D7");
+                    sw.WriteLine("     Time     Type     ID    DLC D0 D1 D2 D3 D4 D5 D6 D7");
                 }
                 else
                 {
-                    FpOut.WriteLine("     Time    Type  ID DLC D0 D1 D2 D3 D4 D5 D6 D7 status");
+                    sw.WriteLine("     Time    Type  ID DLC D0 D1 D2 D3 D4 D5 D6 D7 status");
                 }
                 for (int i = 0; i < nMsgCount; i++)
                 {
@@ -2448,7 +2448,7 @@ namespace CanLinePc
                     }
                     HCL_MSG tmpMsg = new HCL_MSG();
                     GetMsgBuf(ref RdBuf, 0, ref tmpMsg);
-                    FpOut.WriteLine(GetMsgString(tmpMsg));
+                    sw.WriteLine(GetMsgString(tmpMsg));
 
                     FfrmProgress.CurNum = i;
                 }
@@ -2510,7 +2510,7 @@ namespace CanLinePc
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            System.IO.StreamWriter FpOut = new System.IO.StreamWriter(sFile, false, System.Text.Encoding.Default);
+            System.IO.StreamWriter sw = new System.IO.StreamWriter(sFile, false, System.Text.Encoding.Default);
             Boolean ret;
             try
             {
@@ -2518,16 +2518,16 @@ namespace CanLinePc
 
                 if (tsmCan.Checked == true)
                 {
-                    FpOut.WriteLine("     Time     Type     ID    DLC D0 D1 D2 D3 D4 D5 D6 D7");
+                    sw.WriteLine("     Time     Type     ID    DLC D0 D1 D2 D3 D4 D5 D6 D7");
                 }
                 else
                 {
-                    FpOut.WriteLine("     Time    Type  ID DLC D0 D1 D2 D3 D4 D5 D6 D7 status");
+                    sw.WriteLine("     Time    Type  ID DLC D0 D1 D2 D3 D4 D5 D6 D7 status");
                 }
 
                 foreach (HCL_MSG msg in FdicMsg.Values)
                 {
-                    FpOut.WriteLine(GetMsgString(msg));
+                    sw.WriteLine(GetMsgString(msg));
                 }
                 ret = true;
             }
@@ -2539,7 +2539,7 @@ namespace CanLinePc
             }
             finally
             {
-                FpOut.Close();
+                sw.Close();
                 Cursor.Current = Cursors.Default;
             }
             return ret;
