@@ -60,12 +60,12 @@ namespace CanLinePc
         /// </summary>
         private FileStream FMemStmMsg = new FileStream(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\MsgBuf.binary", FileMode.Create);
         /// <summary>
-        /// FlockObject1 guards FMemStmMsg (content and Position), FlockObject2 guards FdicMsg and
-        /// FTmpDicMsgCount, and FlockObject3 guards MON_SIGNAL.Value.
+        /// FlockMsgBuf guards FMemStmMsg (content and Position), FlockDicMsg guards FdicMsg and
+        /// FTmpDicMsgCount, and FlockMonSignal guards MON_SIGNAL.Value.
         /// </summary>
-        private Object FlockObject1 = new Object();
-        private Object FlockObject2 = new Object();
-        private Object FlockObject3 = new Object();
+        private Object FlockMsgBuf = new Object();
+        private Object FlockDicMsg = new Object();
+        private Object FlockMonSignal = new Object();
         /// <summary>
         /// Re-entry counter for timer1_Tick.
         /// </summary>
@@ -82,7 +82,7 @@ namespace CanLinePc
         private long SampRate = 100;    // ms
         /// <summary>
         /// One monitored signal. Sig and CH identify it, and Log puts it into the CSV. Execute
-        /// writes Value under FlockObject3. LoadProject derives Mask and SignedBit from
+        /// writes Value under FlockMonSignal. LoadProject derives Mask and SignedBit from
         /// Sig.BitSize.
         /// </summary>
         public class MON_SIGNAL
@@ -307,7 +307,7 @@ namespace CanLinePc
 
             // The buffer file is truncated under the same lock as every other access, and it is
             // left on disk.
-            lock (FlockObject1)
+            lock (FlockMsgBuf)
             {
                 FMemStmMsg.SetLength(0);
             }
@@ -996,7 +996,7 @@ namespace CanLinePc
                             {
                                 key = key | 0x40000000;
                             }
-                            lock (FlockObject2)
+                            lock (FlockDicMsg)
                             {
                                 if (FdicMsg.ContainsKey(key) == true)
                                 {
@@ -1028,10 +1028,10 @@ namespace CanLinePc
                                 WrBuf[9] = (Byte)(WrBuf[9] | 0x80);
                             }
                             Array.Copy(msg.CanMsg.Data, 0, WrBuf, 10, 8);
-                            // FlockObject1 guards both the stream's content and its Position.
+                            // FlockMsgBuf guards both the stream's content and its Position.
                             // RefreshMsgView1 moves Position and puts it back under this same
                             // lock, so this write still lands at the end of the buffer.
-                            lock (FlockObject1)
+                            lock (FlockMsgBuf)
                             {
                                 FMemStmMsg.Write(WrBuf, 0, MSG_SIZE);
                             }
@@ -1040,7 +1040,7 @@ namespace CanLinePc
                         {
                             // LIN entries are keyed by the raw ID byte with no flag bits, so there
                             // are at most 256 of them and no cap is applied.
-                            lock (FlockObject2)
+                            lock (FlockDicMsg)
                             {
                                 if (FdicMsg.ContainsKey(msg.LinMsg.Id) == true)
                                 {
@@ -1064,7 +1064,7 @@ namespace CanLinePc
                             WrBuf[6] = msg.LinMsg.Dlc;
                             Array.Copy(msg.LinMsg.Data, 0, WrBuf, 7, 8);
                             WrBuf[15] = msg.LinMsg.Status;
-                            lock (FlockObject1)
+                            lock (FlockMsgBuf)
                             {
                                 FMemStmMsg.Write(WrBuf, 0, MSG_SIZE);
                             }
@@ -1087,7 +1087,7 @@ namespace CanLinePc
                             key |= 0x20000000;
                         if (FlstMonSignal[i].CH == 1)
                             key |= 0x40000000;
-                        lock (FlockObject2)
+                        lock (FlockDicMsg)
                         {
                             if (FdicMsg.ContainsKey(key) == true)
                             {
@@ -1116,7 +1116,7 @@ namespace CanLinePc
                         double val = GetPhyValue(sigDat, FlstMonSignal[i]);
                         // This pairs with the lock in GetSignalValue, so a reader on another
                         // thread never sees a half-written double.
-                        lock (FlockObject3)
+                        lock (FlockMonSignal)
                         {
                             FlstMonSignal[i].Value = val;
                         }
@@ -1202,7 +1202,7 @@ namespace CanLinePc
         public double GetSignalValue(int idx)
         {
             double val = 0;
-            lock (FlockObject3)
+            lock (FlockMonSignal)
             {
                 val = FlstMonSignal[idx].Value;
             }
@@ -1586,7 +1586,7 @@ namespace CanLinePc
                 for (int j = 0; j < nMsgCount; j++)
                 {
                     Byte[] RdBuf = new byte[MSG_SIZE];
-                    lock (FlockObject1)
+                    lock (FlockMsgBuf)
                     {
                         FMemStmMsg.Read(RdBuf, 0, MSG_SIZE);
                     }
@@ -1915,7 +1915,7 @@ namespace CanLinePc
                     // データ部
                     int nMsgCount;
                     // Read under the lock: Mono's FileStream.Length flushes the write buffer.
-                    lock (FlockObject1)
+                    lock (FlockMsgBuf)
                     {
                         nMsgCount = (int)(FMemStmMsg.Length / MSG_SIZE);
                     }
@@ -1947,7 +1947,7 @@ namespace CanLinePc
                     Byte[] RdBuf = new byte[MSG_SIZE * nDispCount];
                     // Only the visible window of nDispCount records is read, starting at record
                     // vScrollBar1.Value.
-                    lock (FlockObject1)
+                    lock (FlockMsgBuf)
                     {
                         // Position is saved and restored because Execute writes at the current
                         // Position. If it were left at the scroll offset, the next record would
@@ -2056,7 +2056,7 @@ namespace CanLinePc
 
                     #region メッセージ並び替え
                     List<HCL_MSG> listCopyDicMsg;
-                    lock (FlockObject2)
+                    lock (FlockDicMsg)
                     {
                         // The list is re-sorted only when the number of IDs has changed; updating
                         // an existing key keeps its place. The dictionary is refilled in key order
@@ -2375,7 +2375,7 @@ namespace CanLinePc
 
             // SetLength(0) also moves Position back to 0, so Execute continues writing from the
             // start.
-            lock (FlockObject1)
+            lock (FlockMsgBuf)
             {
                 FMemStmMsg.SetLength(0);
             }
@@ -2383,7 +2383,7 @@ namespace CanLinePc
 
         private void btnClear2_Click(object sender, EventArgs e)
         {
-            lock (FlockObject2)
+            lock (FlockDicMsg)
             {
                 FdicMsg.Clear();
                 // Resetting the count forces a re-sort on the next redraw of the second view.
@@ -2442,7 +2442,7 @@ namespace CanLinePc
                         return;
                     }
 
-                    lock (FlockObject1)
+                    lock (FlockMsgBuf)
                     {
                         FMemStmMsg.Read(RdBuf, 0, MSG_SIZE);
                     }
