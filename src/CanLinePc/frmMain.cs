@@ -23,7 +23,7 @@ namespace CanLinePc
             get { return (tsmCan.Checked ? 0 : 1); }
         }
         /// <summary>
-        /// Bytes per record in FMemStmMsg; record n starts at n * MSG_SIZE. Both writers in Execute
+        /// Bytes per record in FFileStmMsg; record n starts at n * MSG_SIZE. Both writers in Execute
         /// and GetMsgBuf depend on this fixed size.
         /// </summary>
         public const int MSG_SIZE = 18;
@@ -58,9 +58,9 @@ namespace CanLinePc
         /// and the first view and the saves read them back by index. FileMode.Create empties any
         /// file left from an earlier run.
         /// </summary>
-        private FileStream FMemStmMsg = new FileStream(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\MsgBuf.binary", FileMode.Create);
+        private FileStream FFileStmMsg = new FileStream(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\MsgBuf.binary", FileMode.Create);
         /// <summary>
-        /// FlockMsgBuf guards FMemStmMsg (content and Position), FlockDicMsg guards FdicMsg and
+        /// FlockMsgBuf guards FFileStmMsg (content and Position), FlockDicMsg guards FdicMsg and
         /// FTmpDicMsgCount, and FlockMonSignal guards MON_SIGNAL.Value.
         /// </summary>
         private Object FlockMsgBuf = new Object();
@@ -309,7 +309,7 @@ namespace CanLinePc
             // left on disk.
             lock (FlockMsgBuf)
             {
-                FMemStmMsg.SetLength(0);
+                FFileStmMsg.SetLength(0);
             }
 
             // タイマー終了
@@ -335,7 +335,7 @@ namespace CanLinePc
                 mnuSystem.Enabled = mnuComConfig.Enabled = tsbComConfig.Enabled = mnuFilterConfig.Enabled = tsbFilterConfig.Enabled = mnuSignalConfig.Enabled = tsbSignalConfig.Enabled
                     = mnuGraphConfig.Enabled = tsbGraphConfig.Enabled = true;
                 mnuFirmUpdate.Enabled = true;
-                btnSave1.Enabled = (0 < FMemStmMsg.Length ? true : false);
+                btnSave1.Enabled = (0 < FFileStmMsg.Length ? true : false);
                 btnSave2.Enabled = (0 < FdicMsg.Count ? true : false);
             }
             else
@@ -957,7 +957,7 @@ namespace CanLinePc
         #region 計測制御
         /// <summary>
         /// Acquisition thread. It drains the adapter's queue, keeps the latest message per key in
-        /// FdicMsg, appends every CAN and LIN record to FMemStmMsg, and refreshes the signal
+        /// FdicMsg, appends every CAN and LIN record to FFileStmMsg, and refreshes the signal
         /// values. Types 240/241/243/244 are CAN and 246/247 are LIN. Any other type is neither
         /// stored nor recorded.
         /// </summary>
@@ -965,7 +965,7 @@ namespace CanLinePc
         {
             FbAbortReq = false;
             // Each run starts with an empty buffer.
-            FMemStmMsg.SetLength(0);
+            FFileStmMsg.SetLength(0);
 
             System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
             sw.Restart();
@@ -1033,7 +1033,7 @@ namespace CanLinePc
                             // lock, so this write still lands at the end of the buffer.
                             lock (FlockMsgBuf)
                             {
-                                FMemStmMsg.Write(WrBuf, 0, MSG_SIZE);
+                                FFileStmMsg.Write(WrBuf, 0, MSG_SIZE);
                             }
                         }
                         else if ((msg.Type == 246) || (msg.Type == 247))
@@ -1066,7 +1066,7 @@ namespace CanLinePc
                             WrBuf[15] = msg.LinMsg.Status;
                             lock (FlockMsgBuf)
                             {
-                                FMemStmMsg.Write(WrBuf, 0, MSG_SIZE);
+                                FFileStmMsg.Write(WrBuf, 0, MSG_SIZE);
                             }
                         }
                     }
@@ -1476,7 +1476,7 @@ namespace CanLinePc
         /// <summary>
         /// Stops the bus, waits for the acquisition thread to exit, closes the adapter, then
         /// replays the buffer into the signal CSV in the background. The thread has to be gone
-        /// first, because the replay moves FMemStmMsg.Position while Execute would still be
+        /// first, because the replay moves FFileStmMsg.Position while Execute would still be
         /// appending.
         /// </summary>
         private void tsbStop_Click(object sender, EventArgs e)
@@ -1517,7 +1517,7 @@ namespace CanLinePc
                 if (Directory.Exists(FPrj.LogInfo[Mode].LogDir) == true)
                 {
                     String sFile = FPrj.LogInfo[Mode].LogDir + "\\SignalLog_" + FTestStartTime.ToString("yyyyMMddHHmmss") + ".csv";
-                    int nMsgCount = (int)(FMemStmMsg.Length / MSG_SIZE);
+                    int nMsgCount = (int)(FFileStmMsg.Length / MSG_SIZE);
                     if (0 < nMsgCount)
                     {
                         // Only one signal-log save runs at a time. A further Stop while one is
@@ -1579,16 +1579,16 @@ namespace CanLinePc
                 // row labelled 0 holds the state at elapsed LogRate.
                 Int64 WriteTime = 0;        // ms
 
-                Int64 nMsgCount = FMemStmMsg.Length / MSG_SIZE;
+                Int64 nMsgCount = FFileStmMsg.Length / MSG_SIZE;
                 // The replay reads from the start. Execute has already been stopped, and the view
                 // redraw restores Position after each read.
-                FMemStmMsg.Position = 0;
+                FFileStmMsg.Position = 0;
                 for (int j = 0; j < nMsgCount; j++)
                 {
                     Byte[] RdBuf = new byte[MSG_SIZE];
                     lock (FlockMsgBuf)
                     {
-                        FMemStmMsg.Read(RdBuf, 0, MSG_SIZE);
+                        FFileStmMsg.Read(RdBuf, 0, MSG_SIZE);
                     }
                     HCL_MSG tmpMsg = new HCL_MSG();
                     GetMsgBuf(ref RdBuf, 0, ref tmpMsg);
@@ -1917,7 +1917,7 @@ namespace CanLinePc
                     // Read under the lock: Mono's FileStream.Length flushes the write buffer.
                     lock (FlockMsgBuf)
                     {
-                        nMsgCount = (int)(FMemStmMsg.Length / MSG_SIZE);
+                        nMsgCount = (int)(FFileStmMsg.Length / MSG_SIZE);
                     }
                     int nDispCount;
                     // When there are more records than lines, the scroll range is the number of
@@ -1953,10 +1953,10 @@ namespace CanLinePc
                         // Position. If it were left at the scroll offset, the next record would
                         // overwrite shown data instead of being appended, and a replay reading the
                         // stream would lose its place.
-                        long curPos = FMemStmMsg.Position;
-                        FMemStmMsg.Position = vScrollBar1.Value * (long)MSG_SIZE;
-                        FMemStmMsg.Read(RdBuf, 0, RdBuf.Length);
-                        FMemStmMsg.Position = curPos;
+                        long curPos = FFileStmMsg.Position;
+                        FFileStmMsg.Position = vScrollBar1.Value * (long)MSG_SIZE;
+                        FFileStmMsg.Read(RdBuf, 0, RdBuf.Length);
+                        FFileStmMsg.Position = curPos;
                     }
 
                     // 表示
@@ -2377,7 +2377,7 @@ namespace CanLinePc
             // start.
             lock (FlockMsgBuf)
             {
-                FMemStmMsg.SetLength(0);
+                FFileStmMsg.SetLength(0);
             }
         }
 
@@ -2402,7 +2402,7 @@ namespace CanLinePc
                 if (backgroundWorker1.IsBusy) { return; }
                 // The record count is taken when the save starts. The save button is disabled
                 // while acquisition runs, so the buffer does not grow during the save.
-                int nMsgCount = (int)(FMemStmMsg.Length / MSG_SIZE);
+                int nMsgCount = (int)(FFileStmMsg.Length / MSG_SIZE);
                 FfrmProgress = new frmProgress();
                 FfrmProgress.Text = "Saving message log...";
                 FfrmProgress.MaxNum = nMsgCount;
@@ -2422,10 +2422,10 @@ namespace CanLinePc
         {
             string sFile = (string)e.Argument;
             Byte[] RdBuf = new byte[MSG_SIZE];
-            int nMsgCount = (int)(FMemStmMsg.Length / MSG_SIZE);
+            int nMsgCount = (int)(FFileStmMsg.Length / MSG_SIZE);
             using (System.IO.StreamWriter sw = new System.IO.StreamWriter(sFile, false, System.Text.Encoding.GetEncoding("Shift_JIS")))
             {
-                FMemStmMsg.Position = 0;
+                FFileStmMsg.Position = 0;
                 if (tsmCan.Checked == true)
                 {
                     sw.WriteLine("     Time     Type     ID    DLC D0 D1 D2 D3 D4 D5 D6 D7");
@@ -2444,7 +2444,7 @@ namespace CanLinePc
 
                     lock (FlockMsgBuf)
                     {
-                        FMemStmMsg.Read(RdBuf, 0, MSG_SIZE);
+                        FFileStmMsg.Read(RdBuf, 0, MSG_SIZE);
                     }
                     HCL_MSG tmpMsg = new HCL_MSG();
                     GetMsgBuf(ref RdBuf, 0, ref tmpMsg);
@@ -2514,7 +2514,7 @@ namespace CanLinePc
             Boolean ret;
             try
             {
-                FMemStmMsg.Position = 0;
+                FFileStmMsg.Position = 0;
 
                 if (tsmCan.Checked == true)
                 {

@@ -39,7 +39,7 @@ namespace CanLinePc.Tests
         {
             Field<CanLineProj>(main, "FPrj").Edited = false;
             main.Close();
-            Field<FileStream>(main, "FMemStmMsg").Dispose();
+            Field<FileStream>(main, "FFileStmMsg").Dispose();
         }
 
         [Fact]
