@@ -61,7 +61,7 @@ namespace CanLinePc
         private FileStream FFileStmMsg = new FileStream(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\MsgBuf.binary", FileMode.Create);
         /// <summary>
         /// FlockMsgBuf guards FFileStmMsg (content and Position), FlockDicMsg guards FdicMsg and
-        /// FTmpDicMsgCount, and FlockMonSignal guards MON_SIGNAL.Value.
+        /// FLastDicMsgCount, and FlockMonSignal guards MON_SIGNAL.Value.
         /// </summary>
         private Object FlockMsgBuf = new Object();
         private Object FlockDicMsg = new Object();
@@ -75,8 +75,8 @@ namespace CanLinePc
         /// log.
         /// </summary>
         private Dictionary<uint, HCL_MSG> FdicMsg = new Dictionary<uint, HCL_MSG>();
-        private int FTmpDicMsgCount;
-        private int FTmpMsgCount;
+        private int FLastDicMsgCount;
+        private int FLastMsgCount;
 
         // 計測情報
         private long SampRate = 100;    // ms
@@ -1755,7 +1755,7 @@ namespace CanLinePc
             {
                 FnTimeIntr++;
 
-                lblMsgCnt.Text = FTmpMsgCount.ToString();
+                lblMsgCnt.Text = FLastMsgCount.ToString();
                 // A paused view is simply not redrawn. Its data keeps filling.
                 if (btnPause1.Visible == true)
                 {
@@ -1927,7 +1927,7 @@ namespace CanLinePc
                     {
                         nDispCount = nLineMax;
                         vScrollBar1.Maximum = nMsgCount - nLineMax;
-                        if (FTmpMsgCount != nMsgCount)
+                        if (FLastMsgCount != nMsgCount)
                         {
                             vScrollBar1.Value = vScrollBar1.Maximum;
                         }
@@ -1941,7 +1941,7 @@ namespace CanLinePc
                         vScrollBar1.Visible = false;
                     }
                     // This count is also shown in lblMsgCnt on the next tick.
-                    FTmpMsgCount = nMsgCount;
+                    FLastMsgCount = nMsgCount;
 
                     // 表示対象メッセージ取得
                     Byte[] RdBuf = new byte[MSG_SIZE * nDispCount];
@@ -2063,9 +2063,9 @@ namespace CanLinePc
                         // so that Values come out sorted: CAN1 standard IDs, then CAN1 extended
                         // (bit 29), then CAN2 (bit 30). This relies on Dictionary enumerating in
                         // insertion order when nothing has been removed since the Clear.
-                        if (FTmpDicMsgCount != FdicMsg.Count)
+                        if (FLastDicMsgCount != FdicMsg.Count)
                         {
-                            FTmpDicMsgCount = FdicMsg.Count;
+                            FLastDicMsgCount = FdicMsg.Count;
                             List<KeyValuePair<uint, HCL_MSG>> listSortedDIC = new List<KeyValuePair<uint, HCL_MSG>>(FdicMsg);
                             listSortedDIC.Sort(delegate (KeyValuePair<uint, HCL_MSG> pair1, KeyValuePair<uint, HCL_MSG> pair2)
                             {
@@ -2387,7 +2387,7 @@ namespace CanLinePc
             {
                 FdicMsg.Clear();
                 // Resetting the count forces a re-sort on the next redraw of the second view.
-                FTmpDicMsgCount = 0;
+                FLastDicMsgCount = 0;
             }
         }
 
