@@ -134,7 +134,7 @@ public class CanLineCtrl {
 		return true;
 	}
 
-	public bool SetFilerEx(CAN_FILTER_EX filter) {
+	public bool SetFilterEx(CAN_FILTER_EX filter) {
 		List<byte> p = new List<byte> { filter.ChNo, filter.BankNo, filter.Can2StartBankNo,
 			(byte)(filter.Activation ? 1 : 0), (byte)filter.FilterMode, (byte)filter.FilterScale };
 		p.AddRange(BitConverter.GetBytes(filter.FilterIdHigh));
@@ -144,7 +144,7 @@ public class CanLineCtrl {
 		return Command(CMD_FILTER_EX, p.ToArray());
 	}
 
-	public bool SetFiler2(CAN_FILTER2 filter) {
+	public bool SetFilter2(CAN_FILTER2 filter) {
 		List<byte> p = new List<byte> { filter.ChNo, filter.FilterNo,
 			(byte)(filter.Enable ? 1 : 0), filter.IdType };
 		p.AddRange(BitConverter.GetBytes(filter.FromID));

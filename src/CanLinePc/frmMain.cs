@@ -1318,7 +1318,7 @@ namespace CanLinePc
                     CANFilter.FilterMaskIdLow = 0;
                     CANFilter.FilterMode = FILTER_MODE.ID_MASK;
                     CANFilter.FilterScale = FILTER_SCALE._32BIT;
-                    if (FClctr.SetFilerEx(CANFilter) == false)
+                    if (FClctr.SetFilterEx(CANFilter) == false)
                     {
                         MessageBox.Show("Run Error\r\nSet ID Filter Error", CanLinePc.Properties.Resources.MsgError
                             , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -1389,7 +1389,7 @@ namespace CanLinePc
                             // The number is assigned after the range is settled and before
                             // sending, so a skipped entry never uses one.
                             FilNo = (Byte)(FilNo + 1);
-                            if (FClctr.SetFiler2(CANFilter) == false)
+                            if (FClctr.SetFilter2(CANFilter) == false)
                             {
                                 MessageBox.Show("Run Error\r\nSet ID Filter Error", CanLinePc.Properties.Resources.MsgError
                                     , MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
